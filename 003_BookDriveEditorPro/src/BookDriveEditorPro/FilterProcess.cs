@@ -1,0 +1,412 @@
+using System.Drawing;
+using System.Drawing.Imaging;
+
+using Process.Imaging;
+using Process.Imaging.Filters;
+
+namespace BookDriveEditorPro
+{
+	/// <summary>
+	/// Runs the enabled correction filters over one page scan in a fixed order and records progress
+	/// and status text for the side chosen by parameter.
+	/// </summary>
+	internal class FilterProcess
+	{
+		public FilterProperties pprop;
+
+		/// <summary>
+		/// Incremented once per enabled step and never reset here, so it keeps counting across
+		/// RunProcess calls on the same instance.
+		/// </summary>
+		public int prog = 0;
+
+		/// <summary>
+		/// Selects the page side: 0 uses the left-hand settings and status_left, 1 the right-hand
+		/// ones and status_right.
+		/// </summary>
+		public int parameter = 0;
+
+		private Bitmap imgProc;
+
+		private int procCount;
+
+		public string status_left = "";
+
+		public string status_right = "";
+
+		public FilterProcess()
+		{
+		}
+
+		public FilterProcess(FilterProperties filterProperties)
+		{
+			pprop = filterProperties;
+		}
+
+		public int ProcessCount
+		{
+			get { return procCount; }
+		}
+
+		/// <summary>
+		/// Each filter's output replaces imgProc, so the returned bitmap is the result of the last
+		/// step that ran, or imgSrc itself when none ran.
+		/// </summary>
+		public Bitmap RunProcess(Bitmap imgSrc)
+		{
+			imgProc = imgSrc;
+			FilterAllProcess();
+			return imgProc;
+		}
+
+		/// <summary>
+		/// Counts the enabled optional steps so progress can be scaled; the colour-format
+		/// conversion is not counted because it has no toggle.
+		/// </summary>
+		private int processCount(FilterProperties.imageFilter fprop)
+		{
+			int num = 0;
+			if (fprop.Rotation)
+			{
+				num++;
+			}
+			if (fprop.Deskew)
+			{
+				num++;
+			}
+			if (fprop.AutoLevel)
+			{
+				num++;
+			}
+			if (fprop.Crop)
+			{
+				num++;
+			}
+			if (fprop.BrightnessContrast)
+			{
+				num++;
+			}
+			if (fprop.Sharpen)
+			{
+				num++;
+			}
+			if (fprop.BlackBorderRemove)
+			{
+				num++;
+			}
+			if (fprop.Background)
+			{
+				num++;
+			}
+			if (fprop.Despeckle)
+			{
+				num++;
+			}
+			if (fprop.Resize)
+			{
+				num++;
+			}
+			return num;
+		}
+
+		private void FilterAllProcess()
+		{
+			if (pprop.filProp.ImageFilter.Rotation)
+			{
+				prog++;
+				switch (parameter)
+				{
+					case 0:
+						status_left = "Rotating..";
+						IFilter filter = new Rotate(pprop.filProp.LeftRotation, InterpolationMethod.Bilinear);
+						imgProc = filter.Apply(imgProc);
+						break;
+					case 1:
+						status_right = "Rotating..";
+						IFilter filter2 = new Rotate(pprop.filProp.RightRotation, InterpolationMethod.Bilinear);
+						imgProc = filter2.Apply(imgProc);
+						break;
+				}
+			}
+			if (pprop.filProp.ImageFilter.Deskew)
+			{
+				// With a parameter other than 0 or 1 the filter stays null and Apply throws.
+				IFilter filter = null;
+				float angle = 0f;
+				prog++;
+				switch (parameter)
+				{
+					case 0:
+						angle = pprop.filProp.LeftDeskew;
+						status_left = "Deskewing..";
+						// Any mode string other than "Auto" falls back to rotating by the stored
+						// manual angle.
+						if (pprop.filProp.LeftDeskewMode == "Auto")
+						{
+							filter = new AutoDeskew(InterpolationMethod.NearestNeighbor);
+						}
+						else
+						{
+							filter = new Rotate(angle, InterpolationMethod.NearestNeighbor);
+						}
+						break;
+					case 1:
+						angle = pprop.filProp.RightDeskew;
+						status_right = "Deskewing..";
+						if (pprop.filProp.RightDeskewMode == "Auto")
+						{
+							filter = new AutoDeskew(InterpolationMethod.NearestNeighbor);
+						}
+						else
+						{
+							filter = new Rotate(angle, InterpolationMethod.NearestNeighbor);
+						}
+						break;
+				}
+				imgProc = filter.Apply(imgProc);
+			}
+			if (pprop.filProp.ImageFilter.AutoLevel)
+			{
+				prog++;
+				switch (parameter)
+				{
+					case 0:
+						status_left = "Leveling..";
+						break;
+					case 1:
+						status_right = "Leveling..";
+						break;
+				}
+				// If LevelMode is neither "Manual" nor "Auto" the filter stays null and Apply
+				// throws.
+				IFilter filter3 = null;
+				if (pprop.filProp.LevelMode == "Manual")
+				{
+					filter3 = new AutoLevel(pprop.filProp.LevelMin, pprop.filProp.LevelMax);
+				}
+				if (pprop.filProp.LevelMode == "Auto")
+				{
+					filter3 = new AutoLevel();
+				}
+				imgProc = filter3.Apply(imgProc);
+			}
+			if (pprop.filProp.ImageFilter.Crop)
+			{
+				prog++;
+				// Without padding enabled for the side, the crop uses a zeroed padding.
+				Crop.Padding blankPadding = default(Crop.Padding);
+				switch (parameter)
+				{
+					case 0:
+						status_left = "Croping..";
+						if (pprop.filProp.CropLPEnabled)
+						{
+							blankPadding.Left = pprop.filProp.CropLeftPadding.Left;
+							blankPadding.Right = pprop.filProp.CropLeftPadding.Right;
+							blankPadding.Top = pprop.filProp.CropLeftPadding.Top;
+							blankPadding.Bottom = pprop.filProp.CropLeftPadding.Bottom;
+						}
+						IFilter filter4 = new Crop(pprop.filProp.CropLeftBorder.X, pprop.filProp.CropLeftBorder.Y,
+							pprop.filProp.CropLeftBorder.Width, pprop.filProp.CropLeftBorder.Height, blankPadding);
+						imgProc = filter4.Apply(imgProc);
+						break;
+					case 1:
+						status_right = "Croping..";
+						if (pprop.filProp.CropRPEnabled)
+						{
+							blankPadding.Left = pprop.filProp.CropRightPadding.Left;
+							blankPadding.Right = pprop.filProp.CropRightPadding.Right;
+							blankPadding.Top = pprop.filProp.CropRightPadding.Top;
+							blankPadding.Bottom = pprop.filProp.CropRightPadding.Bottom;
+						}
+						IFilter filter5 = new Crop(pprop.filProp.CropRightBorder.X, pprop.filProp.CropRightBorder.Y,
+							pprop.filProp.CropRightBorder.Width, pprop.filProp.CropRightBorder.Height, blankPadding);
+						imgProc = filter5.Apply(imgProc);
+						break;
+				}
+			}
+			if (pprop.filProp.ImageFilter.BrightnessContrast)
+			{
+				prog++;
+				switch (parameter)
+				{
+					case 0:
+						status_left = "Brightness and Contrast..";
+						break;
+					case 1:
+						status_right = "Brightness and Contrast..";
+						break;
+				}
+				IFilter filter6 = new BrightnessContrast(pprop.filProp.Brightness, pprop.filProp.Contrast);
+				imgProc = filter6.Apply(imgProc);
+			}
+			if (pprop.filProp.ImageFilter.Sharpen)
+			{
+				prog++;
+				switch (parameter)
+				{
+					case 0:
+						status_left = "Sharpening..";
+						break;
+					case 1:
+						status_right = "Sharpening..";
+						break;
+				}
+				IFilter filter7 = new Sharpen();
+				imgProc = filter7.Apply(imgProc);
+			}
+			if (pprop.filProp.ImageFilter.Background)
+			{
+				prog++;
+				IFilter filter8 = null;
+				// Thresholds are measured on the image as it stands after the earlier steps, then
+				// lowered by the per-side constants; e.g. a red threshold of 230 with a constant
+				// of 20 passes 210.
+				var backgroundThreshold = new BackgroundThreshold(imgProc);
+				int thresholdRed = backgroundThreshold.ThresholdRed;
+				int thresholdGreen = backgroundThreshold.ThresholdGreen;
+				int thresholdBlue = backgroundThreshold.ThresholdBlue;
+				switch (parameter)
+				{
+					case 0:
+						{
+							status_left = "Background Removing..";
+							int backConstLeftR = pprop.filProp.BackConstLeftR;
+							int backConstLeftG = pprop.filProp.BackConstLeftG;
+							int backConstLeftB = pprop.filProp.BackConstLeftB;
+							filter8 = new BGremoveScan(thresholdRed - backConstLeftR, thresholdGreen - backConstLeftG, thresholdBlue - backConstLeftB);
+							break;
+						}
+					case 1:
+						{
+							status_right = "Background Removing..";
+							int backConstRightR = pprop.filProp.BackConstRightR;
+							int backConstRightG = pprop.filProp.BackConstRightG;
+							int backConstRightB = pprop.filProp.BackConstRightB;
+							filter8 = new BGremoveScan(thresholdRed - backConstRightR, thresholdGreen - backConstRightG, thresholdBlue - backConstRightB);
+							break;
+						}
+				}
+				imgProc = filter8.Apply(imgProc);
+			}
+			// Scale factor from the resize step, kept at 1 when resizing is off so despeckle can
+			// reuse it.
+			float num = 1f;
+			if (pprop.filProp.ImageFilter.Resize)
+			{
+				prog++;
+				switch (parameter)
+				{
+					case 0:
+						status_left = "Resizing..";
+						break;
+					case 1:
+						status_right = "Resizing..";
+						break;
+				}
+				int width = imgProc.Width;
+				int height = imgProc.Height;
+				int resizeWidth = pprop.filProp.ResizeWidth;
+				int resizeHeight = pprop.filProp.ResizeHeight;
+				// Taking the smaller ratio fits the image inside the target box while keeping its
+				// aspect ratio; 2000x3000 into 1000x1000 gives min(0.5, 0.333) = 0.333, i.e.
+				// 666x1000.
+				float num2 = (float) resizeWidth/width;
+				float num3 = (float) resizeHeight/height;
+				if (num2 <= num3)
+				{
+					num = num2;
+				}
+				else
+				{
+					num = num3;
+				}
+				// The cast truncates, so the result can be one pixel short of the exact scaled
+				// size.
+				width = (int) (width*num);
+				height = (int) (height*num);
+				IFilter filter9 = new ResizeBilinear(width, height);
+				imgProc = filter9.Apply(imgProc);
+			}
+			// Modes 0 and 1 both map to Otsu; any unlisted mode also stays Otsu.
+			var thresholdMethod = ThresholdMethod.Otsu;
+			switch (pprop.filProp.ThresholdMode)
+			{
+				case 0:
+					thresholdMethod = ThresholdMethod.Otsu;
+					break;
+				case 1:
+					thresholdMethod = ThresholdMethod.Otsu;
+					break;
+				case 2:
+					thresholdMethod = ThresholdMethod.Iterative;
+					break;
+				case 3:
+					thresholdMethod = ThresholdMethod.Sauvola;
+					break;
+			}
+			// Conversion to the output format happens after resize and before border and speck
+			// removal, so those two steps work on the converted image; 24bpp output is left
+			// unchanged.
+			switch (pprop.filProp.PixelFormat)
+			{
+				case PixelFormat.Format1bppIndexed:
+					// Sauvola takes the local-threshold path, which does not use ThresholdValue.
+					if (thresholdMethod == ThresholdMethod.Sauvola)
+					{
+						IFilter filter10 = new LocalThreshold();
+						imgProc = filter10.Apply(imgProc);
+					}
+					else
+					{
+						IFilter filter11 = new BlackAndWhite(pprop.filProp.ThresholdValue, thresholdMethod, 12);
+						imgProc = filter11.Apply(imgProc);
+					}
+					break;
+				case PixelFormat.Format8bppIndexed:
+					IFilter filter12 = new GrayscaleBT709();
+					imgProc = filter12.Apply(imgProc);
+					break;
+				case PixelFormat.Format24bppRgb:
+					break;
+			}
+			if (pprop.filProp.ImageFilter.BlackBorderRemove)
+			{
+				prog++;
+				switch (parameter)
+				{
+					case 0:
+						status_left = "Black border removing..";
+						break;
+					case 1:
+						status_right = "Black border removing..";
+						break;
+				}
+				IFilter filter13 = new BlackBorderRemoval(pprop.filProp.BlackBorderSize);
+				imgProc = filter13.Apply(imgProc);
+			}
+			if (pprop.filProp.ImageFilter.Despeckle)
+			{
+				prog++;
+				switch (parameter)
+				{
+					case 0:
+						status_left = "Despeckling..";
+						break;
+					case 1:
+						status_right = "Despeckling..";
+						break;
+				}
+				// The despeckle size is given for the unscaled image, so it is scaled by the same
+				// resize factor; e.g. size 10 at factor 0.333 becomes 3.
+				int num4 = pprop.filProp.DespeckleSize;
+				if (pprop.filProp.ImageFilter.Resize)
+				{
+					num4 = (int) (num4*num);
+				}
+				IFilter filter14 = new NoiseRemoveWithColor(num4);
+				imgProc = filter14.Apply(imgProc);
+			}
+		}
+	}
+}
