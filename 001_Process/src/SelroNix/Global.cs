@@ -37,5 +37,44 @@ namespace SelroNix {
             csArabic = 1,
             csRoman = 2
         }
+
+        public enum predefinedColor
+        {
+            csNoColor,
+            csBlack,
+            csWhite,
+            csRed,
+            csLightRed,
+            csDarkRed,
+            csOrange,
+            csLightOrange,
+            csDarkOrange,
+            csYellow,
+            csLightYellow,
+            csDarkYellow,
+            csBlue,
+            csLightBlue,
+            csDarkBlue,
+            csGreen,
+            csLightGreen,
+            csDarkGreen,
+            csCyan,
+            csLightCyan,
+            csDarkCyan,
+            csPurple,
+            csLightPurple,
+            csDarkPurple,
+            csGray,
+            csLightGray,
+            csDarkGray
+        }
+
+        public enum columnAlign
+        {
+        }
+
+        public enum columnSize
+        {
+        }
     }
 }

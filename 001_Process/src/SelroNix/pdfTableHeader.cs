@@ -27,7 +27,7 @@ namespace SelroNix
         {
             // Accepted columns go into the _cols list inherited from pdfTableRow, so they set the
             // layout of rows later built from this header.
-            if(Type.GetType("sharpPDF.pdfTableColumn").IsInstanceOfType(newColumn))
+            if(Type.GetType("SelroNix.pdfTableColumn").IsInstanceOfType(newColumn))
             {
                 _cols.Add(newColumn);
             }

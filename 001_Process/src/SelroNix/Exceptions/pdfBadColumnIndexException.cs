@@ -1,0 +1,13 @@
+namespace SelroNix.Exceptions
+{
+    /// <summary>
+    /// A table column index outside the row.
+    /// </summary>
+    public class pdfBadColumnIndexException : pdfException
+    {
+        public pdfBadColumnIndexException()
+            : base("Column index out of range", null)
+        {
+        }
+    }
+}

@@ -1,0 +1,13 @@
+namespace SelroNix.Exceptions
+{
+    /// <summary>
+    /// An object given as a table column that is not a pdfTableColumn.
+    /// </summary>
+    public class pdfIncorrectColumnException : pdfException
+    {
+        public pdfIncorrectColumnException()
+            : base("Incorrect column type", null)
+        {
+        }
+    }
+}

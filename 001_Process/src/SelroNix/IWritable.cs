@@ -1,0 +1,10 @@
+namespace SelroNix
+{
+    /// <summary>
+    /// A part of a document that gives its own text.
+    /// </summary>
+    public interface IWritable
+    {
+        string getText();
+    }
+}
