@@ -4,6 +4,7 @@ using System.Drawing.Imaging;
 
 namespace Process.Imaging.Filters
 {
+	using Math = System.Math;
 	/// <summary>
 	/// 画像を切り取る(パディングを施す)
 	/// </summary>

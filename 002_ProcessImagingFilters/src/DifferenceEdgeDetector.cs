@@ -4,6 +4,7 @@ using System.Drawing.Imaging;
 
 namespace Process.Imaging.Filters
 {
+	using Math = System.Math;
 	/// <summary>
 	/// Difference Edge Detector
 	/// </summary>

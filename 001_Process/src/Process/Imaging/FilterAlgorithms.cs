@@ -5,7 +5,7 @@ namespace Process.Imaging
 {
     #region ENUMS
     public
-    enum InterpolationMethodEnum
+    enum InterpolationMethod
     {
         /// <summary>
         /// NearestNeighbor is value zero and so the default method.
@@ -65,7 +65,19 @@ namespace Process.Imaging.Filters
          /// <summary>
          /// Local MaxMin.
          /// </summary>
-         LocalMaxMin
+         LocalMaxMin,
+         /// <summary>
+         /// Otsu (global, between-class variance).
+         /// </summary>
+         Otsu,
+         /// <summary>
+         /// Iterative (global, isodata).
+         /// </summary>
+         Iterative,
+         /// <summary>
+         /// Sauvola (local).
+         /// </summary>
+         Sauvola
      }
     #endregion
 

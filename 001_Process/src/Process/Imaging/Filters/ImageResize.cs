@@ -5,6 +5,7 @@ using System.Drawing.Imaging;
 using Process.Imaging.Filters;
 namespace Process.Imaging.Filters
 {
+    using Math = System.Math;
     /// <summary>
     /// Resizes an image using the selected interpolation method.
     /// </summary>
@@ -29,8 +30,8 @@ namespace Process.Imaging.Filters
         /// NewHeight are used as set.
         /// </summary>
         private int Percent;
-        private InterpolationMethodEnum method = InterpolationMethodEnum.Bilinear;
-        public InterpolationMethodEnum Method
+        private InterpolationMethod method = InterpolationMethod.Bilinear;
+        public InterpolationMethod Method
         {
             get
             {
@@ -58,7 +59,7 @@ namespace Process.Imaging.Filters
         /// <summary>
         /// Initializes a new instance of the ImageResize class.
         /// </summary>
-        public ImageResize(int newWidth, int newHeight, InterpolationMethodEnum method)
+        public ImageResize(int newWidth, int newHeight, InterpolationMethod method)
         {
             this.newWidth = newWidth;
             this.newHeight = newHeight;
@@ -75,7 +76,7 @@ namespace Process.Imaging.Filters
         /// <summary>
         /// Initializes a new instance of the ImageResize class.
         /// </summary>
-        public ImageResize(int newPercent, InterpolationMethodEnum method)
+        public ImageResize(int newPercent, InterpolationMethod method)
         {
             Percent = newPercent;
             this.method = method;
@@ -157,7 +158,7 @@ namespace Process.Imaging.Filters
                 byte* dst = (byte*)destData.Scan0.ToPointer();
                 switch (method)
                 {
-                    case InterpolationMethodEnum.NearestNeighbor:
+                    case InterpolationMethod.NearestNeighbor:
                         // Block averaging runs only when both dimensions shrink. If either grows
                         // or keeps its size, the else branch copies one source pixel per output
                         // pixel.
@@ -224,7 +225,7 @@ namespace Process.Imaging.Filters
                             }
                         }
                         break;
-                    case InterpolationMethodEnum.Bilinear:
+                    case InterpolationMethod.Bilinear:
                         if (newHeight < height && newWidth < width)
                             {
 
@@ -370,7 +371,7 @@ namespace Process.Imaging.Filters
                         break;
                     // Bicubic sampling is used for both enlarging and shrinking, always reading
                     // 4×4 neighbours.
-                    case InterpolationMethodEnum.Bicubic:
+                    case InterpolationMethod.Bicubic:
                         int yMax2 = height - 1;
                         int xMax2 = width - 1;
 
