@@ -20,7 +20,7 @@ namespace Process.Imaging.Filters
         {
             // Skew is measured on a resized copy, and the rotation is applied to the full source
             // image.
-            IFilter resize = new Resize(20, InterpolationMethod.Bilinear);
+            IFilter resize = new ImageResize(20, InterpolationMethod.Bilinear);
             Bitmap b = resize.Apply(srcImg);
 
             IFilter edge = new CannyEdgeDetector();
