@@ -57,7 +57,6 @@ namespace Process.Imaging.Filters
 			Bitmap dstImg = (fmt == PixelFormat.Format8bppIndexed) ?
 				Image.CreateGrayscaleImage(width, height) :
 				new Bitmap(width, height, fmt);
-			dstImg.SetResolution(srcImg.HorizontalResolution, srcImg.VerticalResolution);
 			BitmapData dstData = dstImg.LockBits(new Rectangle(0, 0, width, height), ImageLockMode.ReadWrite, fmt);
 			for (int y = 0; y < height; y++)
 			{

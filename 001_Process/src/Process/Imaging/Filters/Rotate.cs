@@ -43,7 +43,6 @@ namespace Process.Imaging.Filters
 			Bitmap dstImg = (fmt == PixelFormat.Format8bppIndexed) ?
 				Image.CreateGrayscaleImage(newWidth, newHeight) :
 				new Bitmap(newWidth, newHeight, fmt);
-			dstImg.SetResolution(srcImg.HorizontalResolution, srcImg.VerticalResolution);
 			BitmapData dstData = dstImg.LockBits(new Rectangle(0, 0, newWidth, newHeight), ImageLockMode.ReadWrite, fmt);
 
 			byte* src = (byte*)srcData.Scan0.ToPointer();
