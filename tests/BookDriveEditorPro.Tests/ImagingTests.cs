@@ -1,0 +1,114 @@
+using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using Process.Imaging;
+using Process.Imaging.Filters;
+using Xunit;
+using Image = Process.Imaging.Image;
+
+namespace BookDriveEditorPro.Tests
+{
+    public class ImagingTests
+    {
+        // 24 bpp image of one colour with a rectangle of another
+        static Bitmap Rgb(int w, int h, Color bg, Rectangle r, Color fg)
+        {
+            Bitmap b = new Bitmap(w, h, PixelFormat.Format24bppRgb);
+            using (Graphics g = Graphics.FromImage(b))
+            {
+                g.Clear(bg);
+                using (Brush brush = new SolidBrush(fg))
+                    g.FillRectangle(brush, r);
+            }
+            return b;
+        }
+
+        static Bitmap Gray(int w, int h, Func<int, int, int> level)
+        {
+            Bitmap b = Image.CreateGrayscaleImage(w, h);
+            BitmapData d = b.LockBits(new Rectangle(0, 0, w, h), ImageLockMode.WriteOnly, b.PixelFormat);
+            byte[] row = new byte[d.Stride];
+            for (int y = 0; y < h; y++)
+            {
+                for (int x = 0; x < w; x++)
+                    row[x] = (byte)level(x, y);
+                System.Runtime.InteropServices.Marshal.Copy(row, 0, d.Scan0 + y * d.Stride, d.Stride);
+            }
+            b.UnlockBits(d);
+            return b;
+        }
+
+        [Fact]
+        public void BlackAndWhiteTurnsAColourPageIntoOneBitDarkTextOnWhite()
+        {
+            Bitmap page = Rgb(40, 20, Color.FromArgb(230, 220, 200), new Rectangle(0, 0, 20, 20), Color.FromArgb(40, 30, 30));
+            Bitmap bw = new BlackAndWhite(128, ThresholdMethod.Fixed).Apply(page);
+            Assert.Equal(PixelFormat.Format1bppIndexed, bw.PixelFormat);
+            Assert.Equal(Color.Black.ToArgb(), bw.GetPixel(5, 10).ToArgb());
+            Assert.Equal(Color.White.ToArgb(), bw.GetPixel(30, 10).ToArgb());
+        }
+
+        [Fact]
+        public void GetBorderFindsTheLightPageOnADarkBed()
+        {
+            Bitmap scan = Rgb(200, 240, Color.FromArgb(30, 30, 30), new Rectangle(20, 30, 150, 180), Color.FromArgb(235, 235, 225));
+            BorderDectect.Border b = new BorderDectect().GetBorder(scan);
+            Assert.Equal(30, b.Top);
+            Assert.Equal(209, b.Bottom);
+            Assert.InRange(b.Left, 15, 25);
+            Assert.InRange(b.Right, 165, 175);
+        }
+
+        [Theory]
+        [InlineData(typeof(BlackAndWhite), PixelFormat.Format32bppArgb)]
+        [InlineData(typeof(Dilatation), PixelFormat.Format24bppRgb)]
+        public void FiltersRefuseFormatsTheyDoNotRead(Type filter, PixelFormat format)
+        {
+            IFilter f = (IFilter)Activator.CreateInstance(filter);
+            Assert.Throws<ArgumentException>(() => f.Apply(new Bitmap(16, 16, format)));
+        }
+
+        [Fact]
+        public void RotateTurnsClockwiseAndSkewDetectionGivesTheAngleThatUndoesIt()
+        {
+            Bitmap small = Rgb(3, 2, Color.White, new Rectangle(0, 0, 1, 1), Color.Red);
+            Bitmap r90 = new Rotate(90).Apply(small);
+            Assert.Equal(new Size(2, 3), r90.Size);
+            Assert.Equal(Color.Red.ToArgb(), r90.GetPixel(1, 0).ToArgb());
+
+            Bitmap lines = Gray(300, 200, (x, y) => (y / 10) % 3 == 0 ? 0 : 255);
+            Bitmap tilted = new Rotate(4, InterpolationMethod.Bilinear).Apply(lines);
+            SkewDetection skew = new SkewDetection();
+            skew.ProcessImage(new CannyEdgeDetector().Apply(tilted));
+            Assert.InRange(skew.SkewCorrect, -4.3, -3.7);
+        }
+
+        [Fact]
+        public void AutoLevelStretchesGivenOrFoundLevelsToFullRange()
+        {
+            Bitmap ramp = Gray(256, 1, (x, y) => x);
+            Bitmap manual = new AutoLevel(60, 200).Apply(ramp);
+            Assert.Equal(0, manual.GetPixel(60, 0).R);
+            Assert.Equal(127, manual.GetPixel(130, 0).R);
+            Assert.Equal(255, manual.GetPixel(200, 0).R);
+
+            Bitmap dull = Gray(100, 1, (x, y) => x < 50 ? 80 : 160);
+            Bitmap auto = new AutoLevel().Apply(dull);
+            Assert.Equal(PixelFormat.Format8bppIndexed, auto.PixelFormat);
+            Assert.Equal(0, auto.GetPixel(10, 0).R);
+            Assert.Equal(255, auto.GetPixel(90, 0).R);
+        }
+
+        [Fact]
+        public unsafe void Win32MemsetAndMemcpyReachTheCLibrary()
+        {
+            byte[] a = new byte[16], b = new byte[16];
+            fixed (byte* pa = a, pb = b)
+            {
+                Win32.memset((IntPtr)pa, 7, 16);
+                Win32.memcpy(pb, pa, 16);
+            }
+            Assert.All(b, v => Assert.Equal(7, v));
+        }
+    }
+}
