@@ -1,6 +1,5 @@
 using BririrelPic;
 using BookDriveEditorPro.Component;
-using BookDriveEditorPro.IP;
 using BookDriveEditorPro.Properties;
 using System.ComponentModel;
 using System.Drawing;
@@ -9,6 +8,21 @@ namespace BookDriveEditorPro.Dialog
 {
 	public partial class Setting : Form
 	{
+		private IContainer components = null;
+
+		/// <summary>
+		/// Clean up any resources being used.
+		/// </summary>
+		/// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && (components != null))
+			{
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
 		private void InitializeComponent()
 		{
 			this.components = new Container();
@@ -2054,5 +2068,160 @@ namespace BookDriveEditorPro.Dialog
 			((ISupportInitialize)this.pictureBox5).EndInit();
 			base.ResumeLayout(false);
 		}
+
+		private Panel panel1;
+		private ToolStrip toolStrip1;
+		private ToolStripSplitButton toolProfile;
+		private ToolStripMenuItem openToolStripMenuItem;
+		private ToolStripMenuItem saveToolStripMenuItem;
+		private ToolStripMenuItem saveAsToolStripMenuItem;
+		private ToolStripMenuItem deleteToolStripMenuItem;
+		private ComboBox cmbProfile;
+		private Label lblProfile;
+		private Label lblDestination;
+		private Button btnDestination;
+		private TextBox txtDesination;
+		private Button btnSave;
+		private Panel panel2;
+		private Button btnCancel;
+		private GroupBox groupIP;
+		private GroupBox groupRotate;
+		private PictureBox pictureBox16;
+		private PictureBox pictureBox13;
+		private ComboBox cmbRotateRight;
+		private ComboBox cmbRotateLeft;
+		private GroupBox groupDeskew;
+		private NumericUpDown numDeskewRight;
+		private PictureBox pictureBox15;
+		private NumericUpDown numDeskewLeft;
+		private PictureBox pictureBox14;
+		private Button btnDeskewTool;
+		private ComboBox cmbDeskewRight;
+		private ComboBox cmbDeskewLeft;
+		private GroupBox groupCleanUp;
+		private Button btnBGCleanUp;
+		private GroupBox groupBlackBoder;
+		private NumericUpDown numBlackBorderSize;
+		private Label lblSize1;
+		private GroupBox groupDespeckle;
+		private Label lblSize2;
+		private NumericUpDown numDespekleSize;
+		private PicButton picBackground;
+		private Label lblBackground;
+		private Label lblBlackBorder;
+		private PicButton picDespeckle;
+		private Label lblDespeckle;
+		private PicButton picBlackBorder;
+		private Label label19;
+		private Label lblSharpen;
+		private Label lblDeskew;
+		private Label lblRotate;
+		private PicButton picCrop;
+		private PicButton picLevel;
+		private PicButton picDeskew;
+		private PicButton picSegmentation;
+		private PicButton picSharpen;
+		private PicButton picBrightnessContrast;
+		private PicButton picRotate;
+		private GroupBox groupCropArea;
+		private CheckBox chkPadRight;
+		private CheckBox chkPadLeft;
+		private CheckBox checkCropDynamic;
+		private Button btnCropRight;
+		private Button btnOpenRight;
+		private Button btnOpenLeft;
+		private Button btnCropLeft;
+		private Label lblCropLH;
+		private Label lblCropRH;
+		private Button btnRightToLeft;
+		private Label lblCropLW;
+		private Label lblCropRW;
+		private Button btnLeftToRight;
+		private Panel pnRight;
+		private BririrelPictureBox picRight;
+		private ContextMenuStrip contextMenuPic;
+		private ToolStripMenuItem loadImageToolStripMenuItem;
+		private ToolStripMenuItem cropToolToolStripMenuItem;
+		private Panel pnLeft;
+		private BririrelPictureBox picLeft;
+		private NumericUpDown numCropLW;
+		private NumericUpDown numCropLH;
+		private NumericUpDown numCropRH;
+		private NumericUpDown numCropRW;
+		private GroupBox groupLevel;
+		private Panel pnGroupLevel;
+		private NumericUpDown numLevelMax;
+		private NumericUpDown numLevelMin;
+		private Label label2;
+		private Button btnLevelTool;
+		private ComboBox cmbLevel;
+		private GroupBox groupBox7;
+		private PictureBox pictureBox3;
+		private PictureBox pictureBox4;
+		private NumericUpDown numSegBrightness;
+		private NumericUpDown numSegContrast;
+		private GroupBox groupBrightness;
+		private PictureBox pictureBox2;
+		private PictureBox pictureBox1;
+		private Button btnBCTool;
+		private TrackBar trackContrast;
+		private TrackBar trackBrightness;
+		private NumericUpDown numBrightness;
+		private NumericUpDown numContrast;
+		private Label lblBC;
+		private Label lblAutoLevel;
+		private Label lblCrop;
+		private GroupBox groupOUT;
+		private GroupBox groupThreshold;
+		private Button btnThreshold;
+		private NumericUpDown numThreshold;
+		private TrackBar trackThreshold;
+		private ComboBox cmbThreshold;
+		private NumericUpDown numJpegQ;
+		private ComboBox cmbColor;
+		private Label lblColor;
+		private Label lblResolution;
+		private ComboBox cmbDPI;
+		private Label lblCompression;
+		private ComboBox cmbCompress;
+		private Label lblFormat;
+		private ComboBox cmbFormat;
+		private Label lblResize;
+		private GroupBox groupFILE;
+		private Label lblSample;
+		private NumericUpDown numDigit;
+		private NumericUpDown numStep;
+		private NumericUpDown numStart;
+		private Label lblSam;
+		private TextBox txtSuffix;
+		private TextBox txtPrefix;
+		private Label lblSuffix;
+		private Label lblStep;
+		private Label lblDigit;
+		private Label lblStart;
+		private Label lblPrefix;
+		private Button btnOK;
+		private Button btnPreview;
+		private PicButton picResize;
+		private GroupBox groupResize;
+		private ComboBox cmbUnit;
+		private NumericUpDown numResizeHeight;
+		private NumericUpDown numResizeWidth;
+		private ComboBox cmbPaperReSize;
+		private Label lblResizeHeight;
+		private Label lblResizeWidth;
+		private FolderBrowserDialog folderBrowser;
+		private OpenFileDialog openImageDlg;
+		private SaveFileDialog saveSettingDlg;
+		private ToolTip toolTipSet;
+		private OpenFileDialog openINIDlg;
+		private PictureBox pictureBox7;
+		private NumericUpDown numCropLY;
+		private PictureBox pictureBox8;
+		private NumericUpDown numCropRX;
+		private NumericUpDown numCropLX;
+		private NumericUpDown numCropRY;
+		private PictureBox pictureBox6;
+		private PictureBox pictureBox5;
 	}
 }

@@ -19,6 +19,33 @@ namespace BookDriveEditorPro.Dialog
 
         public FilterProperties dProp = new FilterProperties();
         Waiting frmWait = new Waiting();
+        public StrSetting strSetting = English.Setting;
+
+        /// <summary>
+        /// The left and right sample pages (file paths), set by the caller before showing.
+        /// </summary>
+        public string imgLeft = "";
+        public string imgRight = "";
+
+        BackgroundWorker bw;
+        bool evenLoad = false;
+        Bitmap imgSrcLeft;
+        Bitmap imgSrcRight;
+        Bitmap imgDeskewLeft;
+        Bitmap imgDeskewRight;
+        // Crop corners in image pixels, and the corners and press point saved when a drag starts.
+        Point p_start;
+        Point p_end;
+        Point s_Move;
+        Point e_Move;
+        int _x;
+        int _y;
+        bool isSelected = false;
+        float LzoomPercent = 100;
+        float RzoomPercent = 100;
+        // 1 when the left picture is the target of the picture menu, 2 for the right.
+        int picHandle = 1;
+        bool ResizeByMouseKey = false;
 
         public float INCH_TO_CM = 2.54F; // inch to cm
         public float CM_TO_INCH = 0.39370078F; // cm to inch

@@ -1,0 +1,35 @@
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace BookDriveEditorPro.Dialog
+{
+    /// <summary>
+    /// Only the fields Setting hands over and reads back, with OK and Cancel; the tool itself is
+    /// the next issue (Setting's tools).
+    /// </summary>
+    public class BrightContrast : Form
+    {
+        public int brightness;
+        public int contrast;
+        Bitmap imgSrc;
+
+        public BrightContrast(int brightness, int contrast, Bitmap img)
+        {
+            this.brightness = brightness;
+            this.contrast = contrast;
+            imgSrc = img;
+            Button ok = new Button();
+            ok.Text = "OK";
+            ok.DialogResult = DialogResult.OK;
+            ok.Location = new Point(10, 10);
+            Button cancel = new Button();
+            cancel.Text = "Cancel";
+            cancel.DialogResult = DialogResult.Cancel;
+            cancel.Location = new Point(100, 10);
+            Controls.Add(ok);
+            Controls.Add(cancel);
+            AcceptButton = ok;
+            CancelButton = cancel;
+        }
+    }
+}

@@ -1,0 +1,37 @@
+using System.Drawing;
+using System.Windows.Forms;
+using Process.Imaging.Filters;
+
+namespace BookDriveEditorPro.Dialog
+{
+    /// <summary>
+    /// Only the fields Setting hands over and reads back, with OK and Cancel; the tool itself is
+    /// the next issue (Setting's tools).
+    /// </summary>
+    public class CropSetting : Form
+    {
+        public string filePath;
+        public Bitmap imgSrc;
+        public bool deskew;
+        public Point p_start;
+        public Point p_end;
+        public Crop.Padding padding;
+        public bool chk_padding;
+
+        public CropSetting()
+        {
+            Button ok = new Button();
+            ok.Text = "OK";
+            ok.DialogResult = DialogResult.OK;
+            ok.Location = new Point(10, 10);
+            Button cancel = new Button();
+            cancel.Text = "Cancel";
+            cancel.DialogResult = DialogResult.Cancel;
+            cancel.Location = new Point(100, 10);
+            Controls.Add(ok);
+            Controls.Add(cancel);
+            AcceptButton = ok;
+            CancelButton = cancel;
+        }
+    }
+}
