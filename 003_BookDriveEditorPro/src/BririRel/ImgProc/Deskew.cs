@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using Process.Imaging;
 using Process.Imaging.Filters;
 
-namespace BookDriveEditorPro.Dialog
+namespace BririRel.ImgProc
 {
     /// <summary>
     /// Shows both pages deskewed as the profile would: AutoDeskew for "Auto", Rotate by the angle
