@@ -42,7 +42,7 @@ namespace BookDriveEditorPro.Dialog
                 picView.Image = new BrightnessContrast(trackBrightness.Value, trackContrast.Value).Apply(imgView);
         }
 
-        private void track_Scroll(object sender, EventArgs e)
+        private void track_ValueChanged(object sender, EventArgs e)
         {
             ShowPreview();
         }
@@ -91,7 +91,7 @@ namespace BookDriveEditorPro.Dialog
             this.trackBrightness.Name = "trackBrightness";
             this.trackBrightness.Size = new System.Drawing.Size(400, 45);
             this.trackBrightness.TickFrequency = 10;
-            this.trackBrightness.Scroll += new System.EventHandler(this.track_Scroll);
+            this.trackBrightness.ValueChanged += new System.EventHandler(this.track_ValueChanged);
             //
             // lblContrast
             //
@@ -107,7 +107,7 @@ namespace BookDriveEditorPro.Dialog
             this.trackContrast.Name = "trackContrast";
             this.trackContrast.Size = new System.Drawing.Size(400, 45);
             this.trackContrast.TickFrequency = 10;
-            this.trackContrast.Scroll += new System.EventHandler(this.track_Scroll);
+            this.trackContrast.ValueChanged += new System.EventHandler(this.track_ValueChanged);
             //
             // btnOK
             //

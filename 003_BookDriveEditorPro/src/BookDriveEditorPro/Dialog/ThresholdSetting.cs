@@ -42,7 +42,7 @@ namespace BookDriveEditorPro.Dialog
                 picView.Image = new BlackAndWhite(trackThreshold.Value).Apply(imgView);
         }
 
-        private void trackThreshold_Scroll(object sender, EventArgs e)
+        private void trackThreshold_ValueChanged(object sender, EventArgs e)
         {
             ShowPreview();
         }
@@ -88,7 +88,7 @@ namespace BookDriveEditorPro.Dialog
             this.trackThreshold.Size = new System.Drawing.Size(400, 45);
             this.trackThreshold.TickFrequency = 16;
             this.trackThreshold.Value = 128;
-            this.trackThreshold.Scroll += new System.EventHandler(this.trackThreshold_Scroll);
+            this.trackThreshold.ValueChanged += new System.EventHandler(this.trackThreshold_ValueChanged);
             //
             // btnOK
             //
