@@ -31,27 +31,39 @@ namespace Process.Imaging.Filters
         {
             CheckFormat(srcImg);
             Bitmap dstImg = Image.Clone(srcImg);
-            int width = dstImg.Width;
-            int height = dstImg.Height;
-            BitmapData data = dstImg.LockBits(new Rectangle(0, 0, width, height), ImageLockMode.ReadWrite, dstImg.PixelFormat);
+            BitmapData data = dstImg.LockBits(new Rectangle(0, 0, dstImg.Width, dstImg.Height), ImageLockMode.ReadWrite, dstImg.PixelFormat);
+            RemoveDark(data, (x, y) => true, (w, h) => w <= size && h <= size, true);
+            dstImg.UnlockBits(data);
+            return dstImg;
+        }
+
+        /// <summary>
+        /// Finds each group of touching dark pixels (8-connected) among those where inside holds,
+        /// and paints the group when remove holds for its bounding box width and height: with the
+        /// mean colour of the light pixels around it if withColor is set (and there are any), else
+        /// white.
+        /// </summary>
+        internal static void RemoveDark(BitmapData data, Func<int, int, bool> inside, Func<int, int, bool> remove, bool withColor)
+        {
+            int width = data.Width;
+            int height = data.Height;
             bool[] seen = new bool[width * height];
             Stack<int> stack = new Stack<int>();
-            List<int> speck = new List<int>();
-            for (int start = 0; start < width * height && size > 0; start++)
+            List<int> group = new List<int>();
+            for (int start = 0; start < width * height; start++)
             {
-                if (seen[start] || !IsDark(data, start % width, start / width))
+                if (seen[start] || !inside(start % width, start / width) || !IsDark(data, start % width, start / width))
                     continue;
-                // Collect the speck, its bounding box and the colours of the light pixels around it.
                 int minX = width, minY = height, maxX = 0, maxY = 0, count = 0;
                 int[] sum = new int[3];
-                speck.Clear();
+                group.Clear();
                 seen[start] = true;
                 stack.Push(start);
                 while (stack.Count > 0)
                 {
                     int p = stack.Pop();
                     int px = p % width, py = p / width;
-                    speck.Add(p);
+                    group.Add(p);
                     minX = System.Math.Min(minX, px); maxX = System.Math.Max(maxX, px);
                     minY = System.Math.Min(minY, py); maxY = System.Math.Max(maxY, py);
                     for (int ny = py - 1; ny <= py + 1; ny++)
@@ -60,30 +72,28 @@ namespace Process.Imaging.Filters
                         {
                             if (nx < 0 || ny < 0 || nx >= width || ny >= height || seen[ny * width + nx])
                                 continue;
-                            if (IsDark(data, nx, ny))
-                            {
-                                seen[ny * width + nx] = true;
-                                stack.Push(ny * width + nx);
-                            }
-                            else
+                            if (!IsDark(data, nx, ny))
                             {
                                 for (int c = 0; c < 3; c++)
                                     sum[c] += GetLevel(data, nx, ny, c);
                                 count++;
                             }
+                            else if (inside(nx, ny))
+                            {
+                                seen[ny * width + nx] = true;
+                                stack.Push(ny * width + nx);
+                            }
                         }
                     }
                 }
-                if (maxX - minX >= size || maxY - minY >= size)
+                if (!remove(maxX - minX + 1, maxY - minY + 1))
                     continue;
-                foreach (int p in speck)
+                foreach (int p in group)
                 {
                     for (int c = 0; c < 3; c++)
-                        SetLevel(data, p % width, p / width, c, count > 0 ? sum[c] / count : 255);
+                        SetLevel(data, p % width, p / width, c, (withColor && count > 0) ? sum[c] / count : 255);
                 }
             }
-            dstImg.UnlockBits(data);
-            return dstImg;
         }
 
         /// <summary>
