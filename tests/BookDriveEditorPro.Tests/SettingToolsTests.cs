@@ -76,6 +76,7 @@ namespace BookDriveEditorPro.Tests
         static Form Run(Setting s, string handler, Action<Form> work)
         {
             Form tool = null;
+            Exception error = null;
             Timer t = new Timer();
             t.Interval = 100;
             t.Tick += (o, e) =>
@@ -85,13 +86,16 @@ namespace BookDriveEditorPro.Tests
                     {
                         t.Stop();
                         tool = f;
-                        work(f);
+                        // A failed check closes the tool and is thrown once the handler returns.
+                        try { work(f); }
+                        catch (Exception ex) { error = ex; f.DialogResult = DialogResult.Cancel; return; }
                         ((Button)(f.AcceptButton ?? F(f, "btnOK"))).PerformClick();
                     }
             };
             t.Start();
             Call(s, handler, s, EventArgs.Empty);
             t.Dispose();
+            if (error != null) throw error;
             Assert.NotNull(tool);
             return tool;
         }
