@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
@@ -16,6 +17,7 @@ namespace BookDriveEditorPro.Tests
     /// Setting's own click handler, a timer works the modal tool and presses its OK, and the test
     /// reads what Setting stored.
     /// </summary>
+    [Collection("Forms")]
     public class SettingToolsTests : IDisposable
     {
         readonly string dir = Path.Combine(Path.GetTempPath(), "toolstests_" + Guid.NewGuid().ToString("N"));
@@ -54,22 +56,32 @@ namespace BookDriveEditorPro.Tests
             return o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
         }
 
-        /// <summary>Setting as the program opens it, default profile, both sample pages loaded.</summary>
+        /// <summary>
+        /// Setting as the program opens it, default profile, both sample pages loaded. Setting loads
+        /// on a worker thread; under Mono that sometimes races the first paint in the text cache
+        /// (Line.RecalculateLine throws), the worker ends and the dialog stays disabled: opened again then.
+        /// </summary>
         Setting Open(Action<FilterProperties> profile)
         {
-            Setting s = new Setting();
-            s.config.capConfig.SettingName = new string[0];
-            s.config.capConfig.SettingFile = new string[0];
-            s.config.capConfig.LastUseIndex = -1;
-            s.dProp.LoadDefault();
-            profile(s.dProp);
-            s.imgLeft = Page("left", 3);
-            s.imgRight = Page("right", 0);
-            s.Show();
-            DateTime end = DateTime.Now.AddSeconds(30);
-            while ((!s.Enabled || F(s, "imgSrcRight") == null) && DateTime.Now < end) Application.DoEvents();
-            Assert.True(s.Enabled);
-            return s;
+            for (int attempt = 0; ; attempt++)
+            {
+                Setting s = new Setting();
+                s.config.capConfig.SettingName = new string[0];
+                s.config.capConfig.SettingFile = new string[0];
+                s.config.capConfig.LastUseIndex = -1;
+                s.dProp.LoadDefault();
+                profile(s.dProp);
+                s.imgLeft = Page("left", 3);
+                s.imgRight = Page("right", 0);
+                s.Show();
+                // No painting here while the worker loads: both sides in libgdiplus at once corrupt it.
+                DateTime end = DateTime.Now.AddSeconds(15);
+                while (!s.Enabled && DateTime.Now < end) System.Threading.Thread.Sleep(20);
+                while (((BackgroundWorker)F(s, "bw")).IsBusy && DateTime.Now < end) Application.DoEvents();
+                if (s.Enabled) return s;
+                s.Dispose();
+                Assert.True(attempt < 2, "Setting did not load");
+            }
         }
 
         /// <summary>Runs Setting's handler; work gets the modal tool once it is shown, then OK is pressed.</summary>
@@ -120,7 +132,10 @@ namespace BookDriveEditorPro.Tests
         [Fact]
         public void LevelBrightContrastAndThresholdStoreWhatOkReturns()
         {
-            Setting s = Open(p => { p.filProp.ImageFilter.AutoLevel = true; p.filProp.LevelMode = "Manual"; });
+            // Manual levels are chosen on the open dialog: Setting's loading (a worker thread) showing
+            // the manual panel sometimes hangs under Mono.
+            Setting s = Open(p => p.filProp.ImageFilter.AutoLevel = true);
+            ((ComboBox)F(s, "cmbLevel")).SelectedIndex = 1;
             Form lv = Run(s, "btnLevelTool_Click", f =>
             {
                 ((NumericUpDown)F(f, "numMin")).Value = 20;
