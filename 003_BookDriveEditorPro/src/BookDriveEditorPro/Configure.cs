@@ -63,10 +63,9 @@ namespace BookDriveEditorPro
         private void readSetting()
         {
             bool resave = false;
-            // Entries after a comma keep their leading space, e.g. "a, b" gives "a" and " b".
-            // mergeString trims them again on save.
-            strName = getvalue(strconf, sesMain, "SettingName").Split(charSeparators);
-            strFile = getvalue(strconf, sesMain, "SettingFile").Split(charSeparators);
+            // Entries are trimmed, e.g. "a, b" gives "a" and "b", so a listed file path opens.
+            strName = Array.ConvertAll(getvalue(strconf, sesMain, "SettingName").Split(charSeparators), s => s.Trim());
+            strFile = Array.ConvertAll(getvalue(strconf, sesMain, "SettingFile").Split(charSeparators), s => s.Trim());
             capConfig.SettingName = strName;
             // A first file with no backslash after position 0 is treated as a bare name. It is
             // rooted under StartupPath\ini and written back so the next load reads the full path.

@@ -1,0 +1,156 @@
+using System;
+using System.Collections;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using BookDriveEditorPro.Dialog;
+using Xunit;
+
+namespace BookDriveEditorPro.Tests
+{
+    /// <summary>
+    /// The Setting dialog under Xvfb. Configure always reads StartupPath\ini\configure.con; the
+    /// test host's StartupPath is the SDK's, so the file name is pointed from there into a temp
+    /// folder. Prompts are answered by a timer that clicks the open modal form.
+    /// </summary>
+    public class SettingTests : IDisposable
+    {
+        readonly string dir = Path.Combine(Path.GetTempPath(), "settingtests_" + Guid.NewGuid().ToString("N"));
+
+        public SettingTests()
+        {
+            Directory.CreateDirectory(dir);
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(dir, true);
+        }
+
+        // A path with a backslash after position 0, as Configure expects a listed file to have.
+        string Ini(string name)
+        {
+            return dir + "\\" + name + ".ini";
+        }
+
+        void WriteProfile(string name, string prefix)
+        {
+            string s = new Tools.SettingFile().defaultSetting;
+            FilterProperties p = new FilterProperties();
+            p.LoadDefault();
+            s = s.Replace("Destination = " + p.nameProp.Destination + ";", "Destination = " + dir + ";");
+            s = s.Replace("Prefix = ;", "Prefix = " + prefix + ";");
+            File.WriteAllText(Ini(name), s);
+        }
+
+        static T F<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
+        }
+
+        static void Pump(int ms)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(ms);
+            while (DateTime.Now < end) Application.DoEvents();
+        }
+
+        /// <summary>Opens the dialog as the program does: config loaded, last profile in dProp.</summary>
+        Setting Open(int lastUse, params string[] names)
+        {
+            string[] files = Array.ConvertAll(names, Ini);
+            File.WriteAllText(Path.Combine(dir, "configure.con"), "[Main]\nSettingName = " + string.Join(", ", names) +
+                ";\nSettingFile = " + string.Join(", ", files) + ";\nLastUseIndex = " + lastUse + ";\nLanguage = 0;\n");
+            Setting s = new Setting();
+            int depth = Application.StartupPath.Split('/').Length;
+            string up = "";
+            for (int i = 0; i < depth; i++) up += "..\\";
+            typeof(Configure).GetField("filepath", BindingFlags.NonPublic | BindingFlags.Instance)
+                .SetValue(s.config, up + dir.TrimStart('/').Replace('/', '\\') + "\\configure.con");
+            s.config.LoadConfig();
+            s.dProp.filepath = s.config.capConfig.SettingFile[lastUse];
+            s.dProp.setting();
+            s.Show();
+            DateTime end = DateTime.Now.AddSeconds(30);
+            while (!s.Enabled && DateTime.Now < end) Application.DoEvents();
+            Pump(300);
+            Assert.True(s.Enabled);
+            return s;
+        }
+
+        string ConfigText()
+        {
+            return File.ReadAllText(Path.Combine(dir, "configure.con"));
+        }
+
+        /// <summary>Runs act on the next modal form (a message box or a file dialog).</summary>
+        static void Answer(Action<Form> act)
+        {
+            Timer t = new Timer();
+            t.Interval = 100;
+            t.Tick += (o, e) =>
+            {
+                foreach (Form f in new ArrayList(Application.OpenForms))
+                    if (f.Modal)
+                    {
+                        t.Stop();
+                        act(f);
+                        return;
+                    }
+            };
+            t.Start();
+        }
+
+        static void Press(Form f, string text)
+        {
+            foreach (Control c in f.Controls)
+                if (c is Button && c.Text == text)
+                {
+                    ((Button)c).PerformClick();
+                    return;
+                }
+        }
+
+        static string[] Items(ComboBox c)
+        {
+            string[] r = new string[c.Items.Count];
+            for (int i = 0; i < r.Length; i++) r[i] = c.Items[i].ToString();
+            return r;
+        }
+
+        [Fact]
+        public void SaveAsListsTheNewProfileSelectsItAndItComesBackAfterReopening()
+        {
+            WriteProfile("Book", "b");
+            Setting s = Open(0, "Book");
+            ComboBox cmb = F<ComboBox>(s, "cmbProfile");
+            Assert.Equal(new[] { "Default Setting", "Book", "User define." }, Items(cmb));
+            Assert.Equal(1, cmb.SelectedIndex);
+            Assert.Equal("b", F<TextBox>(s, "txtPrefix").Text);
+
+            F<TextBox>(s, "txtPrefix").Text = "pg";
+            F<NumericUpDown>(s, "numDigit").Value = 5;
+            F<ComboBox>(s, "cmbFormat").SelectedIndex = 1;
+            string file = Path.Combine(dir, "New.ini");
+            Answer(f =>
+            {
+                foreach (Control c in f.Controls)
+                    if (c is ComboBox && c.GetType() == typeof(ComboBox) && c.Text == "") c.Text = file;
+                Press(f, "Save");
+            });
+            F<ToolStripMenuItem>(s, "saveAsToolStripMenuItem").PerformClick();
+            Assert.True(File.Exists(file));
+            Assert.Equal(4, cmb.Items.Count);
+            Assert.Equal(2, cmb.SelectedIndex);
+            Assert.Contains(file, ConfigText());
+            Assert.Contains("LastUseIndex = 1;", ConfigText());
+            s.Close();
+
+            s = Open(1, "Book", "New");
+            Assert.Equal(2, F<ComboBox>(s, "cmbProfile").SelectedIndex);
+            Assert.Equal("pg", F<TextBox>(s, "txtPrefix").Text);
+            Assert.Equal(5, F<NumericUpDown>(s, "numDigit").Value);
+            Assert.Equal("Tiff", s.dProp.filProp.ImageFormat.ToString());
+            s.Close();
+        }
+    }
+}
