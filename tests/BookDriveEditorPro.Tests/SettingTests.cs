@@ -152,5 +152,110 @@ namespace BookDriveEditorPro.Tests
             Assert.Equal("Tiff", s.dProp.filProp.ImageFormat.ToString());
             s.Close();
         }
+
+        [Fact]
+        public void DeleteRemovesTheFileAndItsEntry()
+        {
+            WriteProfile("Book", "b");
+            WriteProfile("Old", "o");
+            Setting s = Open(1, "Book", "Old");
+            Answer(f => Press(f, "Yes"));
+            F<ToolStripMenuItem>(s, "deleteToolStripMenuItem").PerformClick();
+            Assert.False(File.Exists(Ini("Old")));
+            Assert.Equal(new[] { "Default Setting", "Book", "User define." }, Items(F<ComboBox>(s, "cmbProfile")));
+            Assert.DoesNotContain("Old", ConfigText());
+            Assert.True(File.Exists(Ini("Book")));
+            s.Close();
+        }
+
+        [Fact]
+        public void AListedProfileWhoseFileIsMissingIsDropped()
+        {
+            WriteProfile("Book", "b");
+            Setting s = Open(0, "Book", "Gone");
+            ComboBox cmb = F<ComboBox>(s, "cmbProfile");
+            Answer(f => Press(f, "Yes"));
+            cmb.SelectedIndex = 2;
+            Assert.Equal(new[] { "Default Setting", "Book", "User define." }, Items(cmb));
+            Assert.Equal(new[] { Ini("Book") }, s.config.capConfig.SettingFile);
+            Assert.DoesNotContain("Gone", ConfigText());
+            s.Close();
+        }
+
+        [Fact]
+        public void NamingPreviewPadsStepsAndStripsBlockedCharacters()
+        {
+            WriteProfile("Book", "");
+            Setting s = Open(0, "Book");
+            F<NumericUpDown>(s, "numStart").Value = 9;
+            F<NumericUpDown>(s, "numStep").Value = 2;
+            F<NumericUpDown>(s, "numDigit").Value = 2;
+            F<TextBox>(s, "txtPrefix").Text = "p.g";
+            Assert.Equal("pg", s.dProp.nameProp.Prefix);
+            Assert.Equal("pg09, pg11, pg13, ...", F<Label>(s, "lblSample").Text);
+            F<TextBox>(s, "txtSuffix").Text = "_scanned_page";
+            Assert.Equal("pg09_scanned_page, pg11_scan...", F<Label>(s, "lblSample").Text);
+            s.Close();
+        }
+
+        [Fact]
+        public void ResizeConvertsBetweenMillimetresInchesAndPixels()
+        {
+            WriteProfile("Book", "");
+            Setting s = Open(0, "Book");
+            NumericUpDown w = F<NumericUpDown>(s, "numResizeWidth");
+            ComboBox unit = F<ComboBox>(s, "cmbUnit");
+            F<ComboBox>(s, "cmbPaperReSize").SelectedIndex = 2;
+            Assert.Equal(210, w.Value);
+            Assert.Equal(2481, s.dProp.filProp.ResizeWidth);
+            unit.SelectedIndex = 1;
+            Assert.Equal(8.27m, Math.Round(w.Value, 2));
+            Assert.Equal(2, w.DecimalPlaces);
+            unit.SelectedIndex = 2;
+            Assert.Equal(2482, s.dProp.filProp.ResizeWidth);
+            F<ComboBox>(s, "cmbDPI").Text = "600";
+            F<ComboBox>(s, "cmbPaperReSize").SelectedIndex = 8;
+            w.Value = 1200;
+            unit.SelectedIndex = 1;
+            Assert.Equal(2m, Math.Round(w.Value, 2));
+            unit.SelectedIndex = 0;
+            Assert.Equal(50.8m, Math.Round(w.Value, 1));
+            s.Close();
+        }
+
+        [Fact]
+        public void ColourCompressionAndThresholdFollowEachOther()
+        {
+            WriteProfile("Book", "");
+            Setting s = Open(0, "Book");
+            ComboBox color = F<ComboBox>(s, "cmbColor");
+            ComboBox compress = F<ComboBox>(s, "cmbCompress");
+            GroupBox threshold = F<GroupBox>(s, "groupThreshold");
+            F<ComboBox>(s, "cmbFormat").SelectedIndex = 1;
+            Assert.True(compress.Visible);
+            Assert.Equal("Compression:", F<Label>(s, "lblCompression").Text);
+            color.SelectedIndex = 0;
+            Assert.Equal(3, compress.SelectedIndex);
+            Assert.True(threshold.Visible);
+            Assert.Equal(System.Drawing.Imaging.EncoderValue.CompressionCCITT4, s.dProp.filProp.EncoderValue);
+            color.SelectedIndex = 2;
+            Assert.Equal(0, compress.SelectedIndex);
+            Assert.False(threshold.Visible);
+            compress.SelectedIndex = 3;
+            Assert.Equal(0, color.SelectedIndex);
+            Assert.Equal(System.Drawing.Imaging.PixelFormat.Format1bppIndexed, s.dProp.filProp.PixelFormat);
+
+            ComboBox mode = F<ComboBox>(s, "cmbThreshold");
+            F<NumericUpDown>(s, "numThreshold").Value = 100;
+            Assert.Equal(1, mode.SelectedIndex);
+            Assert.True(F<Button>(s, "btnThreshold").Visible);
+            mode.SelectedIndex = 0;
+            Assert.Equal(128, s.dProp.filProp.ThresholdValue);
+            Assert.Equal(0, s.dProp.filProp.ThresholdMode);
+            F<ComboBox>(s, "cmbFormat").SelectedIndex = 0;
+            Assert.False(compress.Visible);
+            Assert.Equal("Jpeg Quality:", F<Label>(s, "lblCompression").Text);
+            s.Close();
+        }
     }
 }
