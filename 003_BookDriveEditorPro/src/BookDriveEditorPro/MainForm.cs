@@ -1,0 +1,151 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Windows.Forms;
+using BookDriveEditorPro.Dialog;
+using BookDriveEditorPro.ListFile;
+using BookDriveEditorPro.Properties;
+
+namespace BookDriveEditorPro
+{
+    /// <summary>
+    /// Main window: lists the opened pages as thumbnails, opens the Setting dialog with the current
+    /// profile and runs that profile over every listed page.
+    /// </summary>
+    public class MainForm : Form
+    {
+        public Configure config = new Configure();
+        public FilterProperties dProp = new FilterProperties();
+        public ListViewThumb listThumb = new ListViewThumb();
+        private ToolStripProgressBar progress = new ToolStripProgressBar();
+        private ToolStripStatusLabel status = new ToolStripStatusLabel();
+
+        public MainForm()
+        {
+            Text = "BookDriveEditorPro";
+            Size = new Size(900, 650);
+            ToolStrip tools = new ToolStrip();
+            tools.Items.Add("Open pages", Resources.Open, delegate { OpenPages(); });
+            tools.Items.Add("Setting", Resources.Settng, delegate { OpenSetting(); });
+            tools.Items.Add("Process", Resources.FormRunHS, delegate { ProcessPages(); });
+            StatusStrip bar = new StatusStrip();
+            bar.Items.Add(status);
+            bar.Items.Add(progress);
+            listThumb.Dock = DockStyle.Fill;
+            listThumb.View = View.LargeIcon;
+            listThumb.listResize += delegate { };
+            listThumb.listProgress += delegate(object sender, ProgressChangedEventArgs e) { progress.Value = e.ProgressPercentage; };
+            listThumb.listLoadComplete += delegate { status.Text = listThumb.Items.Count + " pages"; };
+            Controls.Add(listThumb);
+            Controls.Add(tools);
+            Controls.Add(bar);
+
+            config.LoadConfig();
+            // LastUseIndex -1 stands for the default profile, as in the Setting dialog.
+            if (config.capConfig.LastUseIndex < 0)
+            {
+                dProp.LoadDefault();
+            }
+            else
+            {
+                dProp.filepath = config.capConfig.SettingFile[config.capConfig.LastUseIndex].Trim();
+                dProp.setting();
+            }
+        }
+
+        private void OpenPages()
+        {
+            OpenFileDialog dlg = new OpenFileDialog();
+            dlg.Multiselect = true;
+            dlg.Filter = "Images|*.jpg;*.jpeg;*.tif;*.tiff;*.png;*.bmp|All files|*.*";
+            if (dlg.ShowDialog() == DialogResult.OK)
+            {
+                listThumb.AddFile(dlg.FileNames);
+            }
+        }
+
+        /// <summary>
+        /// The full path of each listed page, kept in the item's second column.
+        /// </summary>
+        public string[] Pages()
+        {
+            string[] pages = new string[listThumb.Items.Count];
+            for (int i = 0; i < pages.Length; i++)
+            {
+                pages[i] = listThumb.Items[i].SubItems[1].Text;
+            }
+            return pages;
+        }
+
+        private void OpenSetting()
+        {
+            string[] pages = Pages();
+            Setting dlg = new Setting();
+            dlg.config = config;
+            dlg.dProp = dProp;
+            dlg.imgLeft = pages.Length > 0 ? pages[0] : "";
+            dlg.imgRight = pages.Length > 1 ? pages[1] : "";
+            dlg.ShowDialog(this);
+            dProp = dlg.dProp;
+        }
+
+        /// <summary>
+        /// Runs the profile over every listed page, odd positions as left pages (parameter 0) and
+        /// even ones as right pages (parameter 1), and saves each result under the profile's naming.
+        /// </summary>
+        public void ProcessPages()
+        {
+            string[] pages = Pages();
+            FilterProcess fp = new FilterProcess(dProp);
+            int number = dProp.nameProp.Start;
+            for (int i = 0; i < pages.Length; i++)
+            {
+                fp.parameter = i % 2;
+                using (Bitmap src = new Bitmap(pages[i]))
+                {
+                    Bitmap result = fp.RunProcess(src);
+                    result.SetResolution(dProp.filProp.ImageDPI, dProp.filProp.ImageDPI);
+                    SavePage(result, Path.Combine(dProp.nameProp.Destination, FileName(number)));
+                    result.Dispose();
+                }
+                number += dProp.nameProp.Step;
+                status.Text = "Processed " + (i + 1) + " of " + pages.Length;
+                progress.Value = (i + 1) * 100 / pages.Length;
+            }
+        }
+
+        /// <summary>
+        /// Prefix, the number zero-padded to Digit places (a longer number stays whole), Suffix and
+        /// the extension of the output format.
+        /// </summary>
+        public string FileName(int number)
+        {
+            string ext = dProp.filProp.ImageFormat.Equals(ImageFormat.Tiff) ? ".tif" : ".jpg";
+            return dProp.nameProp.Prefix + number.ToString().PadLeft(dProp.nameProp.Digit, '0') + dProp.nameProp.Suffix + ext;
+        }
+
+        private void SavePage(Bitmap bmp, string path)
+        {
+            EncoderParameters ep = new EncoderParameters(1);
+            if (dProp.filProp.ImageFormat.Equals(ImageFormat.Tiff))
+            {
+                ep.Param[0] = new EncoderParameter(System.Drawing.Imaging.Encoder.Compression, (long)dProp.filProp.EncoderValue);
+            }
+            else
+            {
+                ep.Param[0] = new EncoderParameter(System.Drawing.Imaging.Encoder.Quality, (long)dProp.filProp.JpegQuality);
+            }
+            foreach (ImageCodecInfo codec in ImageCodecInfo.GetImageEncoders())
+            {
+                if (codec.FormatID == dProp.filProp.ImageFormat.Guid)
+                {
+                    bmp.Save(path, codec, ep);
+                    return;
+                }
+            }
+            bmp.Save(path, dProp.filProp.ImageFormat);
+        }
+    }
+}
