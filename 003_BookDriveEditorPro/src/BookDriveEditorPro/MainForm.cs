@@ -3,10 +3,12 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using BookDriveEditorPro.Dialog;
 using BookDriveEditorPro.ListFile;
 using BookDriveEditorPro.Properties;
+using BitMiracle.LibTiff.Classic;
 
 namespace BookDriveEditorPro
 {
@@ -41,7 +43,11 @@ namespace BookDriveEditorPro
             Controls.Add(listThumb);
             Controls.Add(tools);
             Controls.Add(bar);
+        }
 
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
             config.LoadConfig();
             // LastUseIndex -1 stands for the default profile, as in the Setting dialog.
             if (config.capConfig.LastUseIndex < 0)
@@ -128,15 +134,13 @@ namespace BookDriveEditorPro
 
         private void SavePage(Bitmap bmp, string path)
         {
-            EncoderParameters ep = new EncoderParameters(1);
             if (dProp.filProp.ImageFormat.Equals(ImageFormat.Tiff))
             {
-                ep.Param[0] = new EncoderParameter(System.Drawing.Imaging.Encoder.Compression, (long)dProp.filProp.EncoderValue);
+                SaveTiff(bmp, path);
+                return;
             }
-            else
-            {
-                ep.Param[0] = new EncoderParameter(System.Drawing.Imaging.Encoder.Quality, (long)dProp.filProp.JpegQuality);
-            }
+            EncoderParameters ep = new EncoderParameters(1);
+            ep.Param[0] = new EncoderParameter(System.Drawing.Imaging.Encoder.Quality, (long)dProp.filProp.JpegQuality);
             foreach (ImageCodecInfo codec in ImageCodecInfo.GetImageEncoders())
             {
                 if (codec.FormatID == dProp.filProp.ImageFormat.Guid)
@@ -146,6 +150,53 @@ namespace BookDriveEditorPro
                 }
             }
             bmp.Save(path, dProp.filProp.ImageFormat);
+        }
+
+        /// <summary>
+        /// Writes the page as TIFF through LibTiff, which also writes 1bpp and 8bpp pages (the
+        /// GDI+ of Mono refuses indexed TIFF), compressed as EncoderValue says.
+        /// </summary>
+        private void SaveTiff(Bitmap bmp, string path)
+        {
+            int bits = Image.GetPixelFormatSize(bmp.PixelFormat) == 1 ? 1 : Image.GetPixelFormatSize(bmp.PixelFormat) == 8 ? 8 : 24;
+            Bitmap src = bits == 24 && bmp.PixelFormat != PixelFormat.Format24bppRgb ? bmp.Clone(new Rectangle(0, 0, bmp.Width, bmp.Height), PixelFormat.Format24bppRgb) : bmp;
+            Compression comp = Compression.NONE;
+            switch (dProp.filProp.EncoderValue)
+            {
+                case EncoderValue.CompressionLZW: comp = Compression.LZW; break;
+                case EncoderValue.CompressionCCITT3: comp = Compression.CCITTFAX3; break;
+                case EncoderValue.CompressionCCITT4: comp = Compression.CCITTFAX4; break;
+            }
+            using (Tiff tif = Tiff.Open(path, "w"))
+            {
+                tif.SetField(TiffTag.IMAGEWIDTH, src.Width);
+                tif.SetField(TiffTag.IMAGELENGTH, src.Height);
+                tif.SetField(TiffTag.BITSPERSAMPLE, bits == 24 ? 8 : bits);
+                tif.SetField(TiffTag.SAMPLESPERPIXEL, bits == 24 ? 3 : 1);
+                // A 1bpp page whose palette starts with white stores 0 as white.
+                bool whiteZero = bits == 1 && src.Palette.Entries[0].GetBrightness() > 0.5f;
+                tif.SetField(TiffTag.PHOTOMETRIC, bits == 24 ? Photometric.RGB : whiteZero ? Photometric.MINISWHITE : Photometric.MINISBLACK);
+                tif.SetField(TiffTag.COMPRESSION, bits == 1 ? comp : comp == Compression.LZW ? comp : Compression.NONE);
+                tif.SetField(TiffTag.PLANARCONFIG, PlanarConfig.CONTIG);
+                tif.SetField(TiffTag.ROWSPERSTRIP, src.Height);
+                tif.SetField(TiffTag.XRESOLUTION, (double)dProp.filProp.ImageDPI);
+                tif.SetField(TiffTag.YRESOLUTION, (double)dProp.filProp.ImageDPI);
+                tif.SetField(TiffTag.RESOLUTIONUNIT, ResUnit.INCH);
+                BitmapData data = src.LockBits(new Rectangle(0, 0, src.Width, src.Height), ImageLockMode.ReadOnly, src.PixelFormat);
+                byte[] row = new byte[(src.Width * bits + 7) / 8];
+                for (int y = 0; y < src.Height; y++)
+                {
+                    Marshal.Copy(data.Scan0 + y * data.Stride, row, 0, row.Length);
+                    for (int x = 0; bits == 24 && x < row.Length; x += 3)
+                    {
+                        byte b = row[x];
+                        row[x] = row[x + 2];
+                        row[x + 2] = b;
+                    }
+                    tif.WriteScanline(row, y);
+                }
+                src.UnlockBits(data);
+            }
         }
     }
 }
