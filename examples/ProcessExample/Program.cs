@@ -11,6 +11,10 @@ namespace ProcessExample
         {
             switch (args.Length > 0 ? args[0] : "")
             {
+                case "pdfoption":
+                    // Shows MD-Setting.XML from beside the exe; OK writes the changes back.
+                    new VelvoVia.frmPDFOption().ShowDialog();
+                    return 0;
                 default:
                     Console.WriteLine("usage: ProcessExample filter NAME in out [int args] | border in | background in [x y] | pdf out.pdf images... | pdfoption");
                     return 1;
