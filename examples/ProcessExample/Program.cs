@@ -45,6 +45,10 @@ namespace ProcessExample
                     pdf.JoinPDFStretchA4(images, args[1], "ProcessExample", Environment.UserName);
                     return 0;
                 }
+                case "pdfoption":
+                    // Shows MD-Setting.XML from beside the exe; OK writes the changes back.
+                    new VelvoVia.frmPDFOption().ShowDialog();
+                    return 0;
                 default:
                     Console.WriteLine("usage: ProcessExample filter NAME in out [int args] | border in | background in [x y] | pdf out.pdf images... | pdfoption");
                     return 1;
