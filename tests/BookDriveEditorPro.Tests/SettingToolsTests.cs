@@ -17,7 +17,6 @@ namespace BookDriveEditorPro.Tests
     /// Setting's own click handler, a timer works the modal tool and presses its OK, and the test
     /// reads what Setting stored.
     /// </summary>
-    [Collection("Forms")]
     public class SettingToolsTests : IDisposable
     {
         readonly string dir = Path.Combine(Path.GetTempPath(), "toolstests_" + Guid.NewGuid().ToString("N"));
