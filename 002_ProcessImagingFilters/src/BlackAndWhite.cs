@@ -54,6 +54,23 @@ namespace Process.Imaging.Filters
                     return imgStat.Gray.Median;
                 case ThresholdMethod.GlobalMaxMin:
                     return ((imgStat.Gray.MaxLevel - imgStat.Gray.MinLevel) >> 1);
+                case ThresholdMethod.Iterative:
+                    // Iterative selection: start at the mean, then take the middle of the means
+                    // below and above the threshold until it no longer changes.
+                    int[] h = imgStat.Gray.Values;
+                    int t = (int)imgStat.Gray.Mean, last = -1;
+                    while (t != last)
+                    {
+                        last = t;
+                        long n1 = 0, s1 = 0, n2 = 0, s2 = 0;
+                        for (int i = 0; i < 256; i++)
+                        {
+                            if (i < t) { n1 += h[i]; s1 += (long)i * h[i]; }
+                            else { n2 += h[i]; s2 += (long)i * h[i]; }
+                        }
+                        t = (int)(((n1 > 0 ? s1 / (double)n1 : t) + (n2 > 0 ? s2 / (double)n2 : t)) / 2);
+                    }
+                    return t;
             }
 
             return gThreshold;
@@ -149,7 +166,8 @@ namespace Process.Imaging.Filters
             ImageStatistics s;
             if ((this.thresholdMethod == ThresholdMethod.GlobalMaxMin) ||
                     (this.thresholdMethod == ThresholdMethod.GlobalMean) ||
-                    (this.thresholdMethod == ThresholdMethod.GlobalMedian))
+                    (this.thresholdMethod == ThresholdMethod.GlobalMedian) ||
+                    (this.thresholdMethod == ThresholdMethod.Iterative))
             {
                 s = new ImageStatistics(srcImg);
                 // The computed value overwrites the Threshold field and stays there for later

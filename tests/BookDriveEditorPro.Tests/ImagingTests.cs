@@ -49,6 +49,43 @@ namespace BookDriveEditorPro.Tests
         }
 
         [Fact]
+        public void IterativeThresholdIsFoundFromThePageNotTheGivenNumber()
+        {
+            // Cream paper from 150 to 229 with dark text lines from 20 to 59.
+            Bitmap page = Gray(80, 60, (x, y) => (y / 6) % 3 == 0 ? 20 + (x % 40) : 150 + (x + y) % 80);
+            int low = White(new BlackAndWhite(10, ThresholdMethod.Iterative).Apply(page));
+            int high = White(new BlackAndWhite(250, ThresholdMethod.Iterative).Apply(page));
+            Assert.Equal(low, high);
+            Assert.Equal(80 * 36, high);
+            Assert.True(White(new BlackAndWhite(250, ThresholdMethod.Fixed).Apply(page)) < high / 2);
+        }
+
+        static int White(Bitmap bw)
+        {
+            int n = 0;
+            for (int y = 0; y < bw.Height; y++)
+                for (int x = 0; x < bw.Width; x++)
+                    if (bw.GetPixel(x, y).R == 255) n++;
+            return n;
+        }
+
+        [Fact]
+        public void BicubicResizeKeepsEveryPixelWithinTheSourceRange()
+        {
+            Bitmap page = Rgb(60, 40, Color.FromArgb(235, 225, 195), new Rectangle(10, 10, 30, 4), Color.Black);
+            foreach (IFilter f in new IFilter[] { new ResizeBicubic(37, 53), new ImageResize(37, 53, InterpolationMethod.Bicubic) })
+            {
+                Bitmap r = f.Apply(page);
+                for (int y = 0; y < r.Height; y++)
+                    for (int x = 0; x < r.Width; x++)
+                    {
+                        Color c = r.GetPixel(x, y);
+                        Assert.True(c.R <= 235 && c.G <= 225 && c.B <= 195, f + " " + c);
+                    }
+            }
+        }
+
+        [Fact]
         public void GetBorderFindsTheLightPageOnADarkBed()
         {
             Bitmap scan = Rgb(200, 240, Color.FromArgb(30, 30, 30), new Rectangle(20, 30, 150, 180), Color.FromArgb(235, 235, 225));
