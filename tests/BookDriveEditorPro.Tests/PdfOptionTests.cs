@@ -13,7 +13,7 @@ namespace BookDriveEditorPro.Tests
         // The dialog reads and writes beside the exe (Application.StartupPath, from the command
         // line's first word), which here is the SDK's test host: point it at the output folder.
         [DllImport("__Internal")]
-        static extern int mono_runtime_set_main_args(int argc, string[] argv);
+        internal static extern int mono_runtime_set_main_args(int argc, string[] argv);
         static readonly string SettingFile = Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "MD-Setting.XML");
 
         public PdfOptionTests()

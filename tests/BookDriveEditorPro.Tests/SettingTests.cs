@@ -43,7 +43,18 @@ namespace BookDriveEditorPro.Tests
             File.WriteAllText(Ini(name), s);
         }
 
-        static T F<T>(object o, string name)
+        /// <summary>Saves the default profile with edits through FilterProperties, as Setting's save does.</summary>
+        void SaveProfile(string name, Action<FilterProperties> edit)
+        {
+            FilterProperties p = new FilterProperties();
+            p.LoadDefault();
+            p.nameProp.Destination = dir;
+            edit(p);
+            p.filepath = Ini(name);
+            p.saveSetting();
+        }
+
+        internal static T F<T>(object o, string name)
         {
             return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
         }
@@ -150,6 +161,52 @@ namespace BookDriveEditorPro.Tests
             Assert.Equal("pg", F<TextBox>(s, "txtPrefix").Text);
             Assert.Equal(5, F<NumericUpDown>(s, "numDigit").Value);
             Assert.Equal("Tiff", s.dProp.filProp.ImageFormat.ToString());
+            s.Close();
+        }
+
+        [Fact]
+        public void ManualDeskewAndPaddingAreSavedAndShownAgain()
+        {
+            SaveProfile("Skew", p =>
+            {
+                p.filProp.LeftDeskewMode = "Manual";
+                p.filProp.LeftDeskew = 2.5f;
+                p.filProp.RightDeskewMode = "Manual";
+                p.filProp.RightDeskew = -1.5f;
+                p.filProp.CropLPEnabled = true;
+            });
+            Setting s = Open(0, "Skew");
+            Assert.Equal(1, F<ComboBox>(s, "cmbDeskewLeft").SelectedIndex);
+            Assert.Equal(1, F<ComboBox>(s, "cmbDeskewRight").SelectedIndex);
+            Assert.Equal(2.5m, F<NumericUpDown>(s, "numDeskewLeft").Value);
+            Assert.Equal(-1.5m, F<NumericUpDown>(s, "numDeskewRight").Value);
+            Assert.True(F<CheckBox>(s, "chkPadLeft").Checked);
+            Assert.False(F<CheckBox>(s, "chkPadRight").Checked);
+            s.Close();
+        }
+
+        [Fact]
+        public void SettingShowsAndKeepsTheProfilesTiffCompression()
+        {
+            SaveProfile("Lzw", p =>
+            {
+                p.filProp.ImageFormat = System.Drawing.Imaging.ImageFormat.Tiff;
+                p.filProp.PixelFormat = System.Drawing.Imaging.PixelFormat.Format8bppIndexed;
+                p.filProp.EncoderValue = System.Drawing.Imaging.EncoderValue.CompressionLZW;
+            });
+            SaveProfile("G3", p =>
+            {
+                p.filProp.ImageFormat = System.Drawing.Imaging.ImageFormat.Tiff;
+                p.filProp.PixelFormat = System.Drawing.Imaging.PixelFormat.Format1bppIndexed;
+                p.filProp.EncoderValue = System.Drawing.Imaging.EncoderValue.CompressionCCITT3;
+            });
+            Setting s = Open(0, "Lzw");
+            Assert.Equal("LZW", F<ComboBox>(s, "cmbCompress").Text);
+            Assert.Equal(System.Drawing.Imaging.EncoderValue.CompressionLZW, s.dProp.filProp.EncoderValue);
+            s.Close();
+            s = Open(0, "G3");
+            Assert.Equal("CCITT G3", F<ComboBox>(s, "cmbCompress").Text);
+            Assert.Equal(System.Drawing.Imaging.EncoderValue.CompressionCCITT3, s.dProp.filProp.EncoderValue);
             s.Close();
         }
 

@@ -55,32 +55,22 @@ namespace BookDriveEditorPro.Tests
             return o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
         }
 
-        /// <summary>
-        /// Setting as the program opens it, default profile, both sample pages loaded. Setting loads
-        /// on a worker thread; under Mono that sometimes races the first paint in the text cache
-        /// (Line.RecalculateLine throws), the worker ends and the dialog stays disabled: opened again then.
-        /// </summary>
+        /// <summary>Setting as the program opens it, default profile, both sample pages loaded.</summary>
         Setting Open(Action<FilterProperties> profile)
         {
-            for (int attempt = 0; ; attempt++)
-            {
-                Setting s = new Setting();
-                s.config.capConfig.SettingName = new string[0];
-                s.config.capConfig.SettingFile = new string[0];
-                s.config.capConfig.LastUseIndex = -1;
-                s.dProp.LoadDefault();
-                profile(s.dProp);
-                s.imgLeft = Page("left", 3);
-                s.imgRight = Page("right", 0);
-                s.Show();
-                // No painting here while the worker loads: both sides in libgdiplus at once corrupt it.
-                DateTime end = DateTime.Now.AddSeconds(15);
-                while (!s.Enabled && DateTime.Now < end) System.Threading.Thread.Sleep(20);
-                while (((BackgroundWorker)F(s, "bw")).IsBusy && DateTime.Now < end) Application.DoEvents();
-                if (s.Enabled) return s;
-                s.Dispose();
-                Assert.True(attempt < 2, "Setting did not load");
-            }
+            Setting s = new Setting();
+            s.config.capConfig.SettingName = new string[0];
+            s.config.capConfig.SettingFile = new string[0];
+            s.config.capConfig.LastUseIndex = -1;
+            s.dProp.LoadDefault();
+            profile(s.dProp);
+            s.imgLeft = Page("left", 3);
+            s.imgRight = Page("right", 0);
+            s.Show();
+            DateTime end = DateTime.Now.AddSeconds(15);
+            while ((!s.Enabled || ((BackgroundWorker)F(s, "bw")).IsBusy) && DateTime.Now < end) Application.DoEvents();
+            Assert.True(s.Enabled, "Setting did not load");
+            return s;
         }
 
         /// <summary>Runs Setting's handler; work gets the modal tool once it is shown, then OK is pressed.</summary>
@@ -131,10 +121,11 @@ namespace BookDriveEditorPro.Tests
         [Fact]
         public void LevelBrightContrastAndThresholdStoreWhatOkReturns()
         {
-            // Manual levels are chosen on the open dialog: Setting's loading (a worker thread) showing
-            // the manual panel sometimes hangs under Mono.
-            Setting s = Open(p => p.filProp.ImageFilter.AutoLevel = true);
-            ((ComboBox)F(s, "cmbLevel")).SelectedIndex = 1;
+            Setting s = Open(p =>
+            {
+                p.filProp.ImageFilter.AutoLevel = true;
+                p.filProp.LevelMode = "Manual";
+            });
             Form lv = Run(s, "btnLevelTool_Click", f =>
             {
                 ((NumericUpDown)F(f, "numMin")).Value = 20;

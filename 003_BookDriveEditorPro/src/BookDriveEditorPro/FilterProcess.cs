@@ -50,11 +50,22 @@ namespace BookDriveEditorPro
 
 		/// <summary>
 		/// Each filter's output replaces imgProc, so the returned bitmap is the result of the last
-		/// step that ran, or imgSrc itself when none ran.
+		/// step that ran, or the page itself when none ran (as 24 bpp RGB if it was neither that nor
+		/// 8 bpp gray).
 		/// </summary>
 		public Bitmap RunProcess(Bitmap imgSrc)
 		{
 			imgProc = imgSrc;
+			// Every step reads 8 bpp gray or 24 bpp RGB: any other page enters the chain as 24 bpp RGB.
+			if (imgSrc.PixelFormat != PixelFormat.Format8bppIndexed && imgSrc.PixelFormat != PixelFormat.Format24bppRgb)
+			{
+				imgProc = new Bitmap(imgSrc.Width, imgSrc.Height, PixelFormat.Format24bppRgb);
+				using (Graphics g = Graphics.FromImage(imgProc))
+				{
+					g.Clear(Color.White);
+					g.DrawImage(imgSrc, 0, 0, imgSrc.Width, imgSrc.Height);
+				}
+			}
 			FilterAllProcess();
 			return imgProc;
 		}

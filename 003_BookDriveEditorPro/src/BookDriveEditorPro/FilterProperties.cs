@@ -394,8 +394,10 @@ namespace BookDriveEditorPro
             strini = setvalue(strini, sesRight, "Rotation", filProp.RightRotation.ToString());
 
 
-            strini = setvalue(strini, sesLeft, "Rotation", filProp.LeftRotation.ToString());
-            strini = setvalue(strini, sesRight, "Rotation", filProp.RightRotation.ToString());
+            strini = setvalue(strini, sesLeft, "Deskew", filProp.LeftDeskew.ToString());
+            strini = setvalue(strini, sesRight, "Deskew", filProp.RightDeskew.ToString());
+            strini = setvalue(strini, sesLeft, "DeskewMode", filProp.LeftDeskewMode);
+            strini = setvalue(strini, sesRight, "DeskewMode", filProp.RightDeskewMode);
 
             strini = setvalue(strini, sesParam, "LevelMode", filProp.LevelMode);
             strini = setvalue(strini, sesParam, "LevelMin", filProp.LevelMin.ToString());
@@ -408,6 +410,7 @@ namespace BookDriveEditorPro
             strini = setvalue(strini, sesLeft, "CropY", filProp.CropLeftBorder.Y.ToString());
             strini = setvalue(strini, sesLeft, "CropW", filProp.CropLeftBorder.Width.ToString());
             strini = setvalue(strini, sesLeft, "CropH", filProp.CropLeftBorder.Height.ToString());
+            strini = setvalue(strini, sesLeft, "PadEnabled", filProp.CropLPEnabled.ToString());
             strini = setvalue(strini, sesLeft, "PadL", filProp.CropLeftPadding.Left.ToString());
             strini = setvalue(strini, sesLeft, "PadR", filProp.CropLeftPadding.Right.ToString());
             strini = setvalue(strini, sesLeft, "PadT", filProp.CropLeftPadding.Top.ToString());
@@ -417,6 +420,7 @@ namespace BookDriveEditorPro
             strini = setvalue(strini, sesRight, "CropY", filProp.CropRightBorder.Y.ToString());
             strini = setvalue(strini, sesRight, "CropW", filProp.CropRightBorder.Width.ToString());
             strini = setvalue(strini, sesRight, "CropH", filProp.CropRightBorder.Height.ToString());
+            strini = setvalue(strini, sesRight, "PadEnabled", filProp.CropRPEnabled.ToString());
             strini = setvalue(strini, sesRight, "PadL", filProp.CropRightPadding.Left.ToString());
             strini = setvalue(strini, sesRight, "PadR", filProp.CropRightPadding.Right.ToString());
             strini = setvalue(strini, sesRight, "PadT", filProp.CropRightPadding.Top.ToString());

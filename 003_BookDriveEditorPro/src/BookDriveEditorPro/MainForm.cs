@@ -93,7 +93,16 @@ namespace BookDriveEditorPro
             dlg.dProp = dProp;
             dlg.imgLeft = pages.Length > 0 ? pages[0] : "";
             dlg.imgRight = pages.Length > 1 ? pages[1] : "";
-            dlg.ShowDialog(this);
+            // The dialog edits the profile in place: Cancel puts back what it held before.
+            FilterProperties.filterProperty filProp = dProp.filProp;
+            FilterProperties.namingProperty nameProp = dProp.nameProp;
+            string filepath = dProp.filepath;
+            if (dlg.ShowDialog(this) != DialogResult.OK)
+            {
+                dProp.filProp = filProp;
+                dProp.nameProp = nameProp;
+                dProp.filepath = filepath;
+            }
             dProp = dlg.dProp;
         }
 
@@ -146,6 +155,17 @@ namespace BookDriveEditorPro
                 if (codec.FormatID == dProp.filProp.ImageFormat.Guid)
                 {
                     bmp.Save(path, codec, ep);
+                    if (codec.FormatID == ImageFormat.Jpeg.Guid)
+                    {
+                        // Mono's GDI+ writes the JFIF density as 1:1 without a unit: after the
+                        // JFIF header's version come the unit (1, dots per inch) and X and Y density.
+                        int dpi = dProp.filProp.ImageDPI;
+                        using (FileStream fs = new FileStream(path, FileMode.Open, FileAccess.Write))
+                        {
+                            fs.Position = 13;
+                            fs.Write(new byte[] { 1, (byte)(dpi >> 8), (byte)dpi, (byte)(dpi >> 8), (byte)dpi }, 0, 5);
+                        }
+                    }
                     return;
                 }
             }

@@ -64,8 +64,9 @@ namespace BookDriveEditorPro.Dialog
             // Loading re-enables it at the end.
             frmWait.Location = new Point(Location.X + (Width / 2) - (frmWait.Width / 2), Location.Y + (Height / 2) - (frmWait.Height / 2));
             frmWait.Show();
-            // The profile and image loading runs in Loading on a BackgroundWorker. The form is
-            // disabled first so no handler can change dProp while it is being filled.
+            // The profile and image loading runs in Loading, which a BackgroundWorker hands to the
+            // UI thread. The form is disabled first so no handler can change dProp while it is
+            // being filled.
             bw = new BackgroundWorker();
             bw.DoWork += new DoWorkEventHandler(bw_DoWork);
             bw.RunWorkerCompleted += new RunWorkerCompletedEventHandler(bw_RunWorkerCompleted);
@@ -84,7 +85,8 @@ namespace BookDriveEditorPro.Dialog
 
         private void bw_DoWork(object sender, DoWorkEventArgs e)
         {
-            Loading();
+            // Loading sets every control, so it runs on the UI thread.
+            Invoke((MethodInvoker)Loading);
         }
 
         private void ControlEnable(bool enable)
@@ -258,6 +260,8 @@ namespace BookDriveEditorPro.Dialog
                 }
    
                 cmbDPI.Text = Convert.ToString(dProp.filProp.ImageDPI);
+                // The colour combo's handler resets the compression, so the profile's is kept first.
+                EncoderValue compression = dProp.filProp.EncoderValue;
                 // Pixel formats other than 1, 8 and 24 bpp leave the colour combo as it was.
                 switch (Convert.ToInt32(dProp.filProp.PixelFormat))
                 {
@@ -273,7 +277,7 @@ namespace BookDriveEditorPro.Dialog
                 }
                 // Compression values other than the four listed leave the compression combo as it
                 // was.
-                switch (dProp.filProp.EncoderValue)
+                switch (compression)
                 {
                     case EncoderValue.CompressionNone:
                         cmbCompress.SelectedIndex = 0;

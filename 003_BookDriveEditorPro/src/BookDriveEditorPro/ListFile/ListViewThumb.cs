@@ -75,17 +75,22 @@ namespace BookDriveEditorPro.ListFile
             // config image
             String[] files = (String[])ofiles;
 
-            // config list
-            imageListThumb.Dispose();
-            this.LargeImageList = imageListThumb;
-            this.SmallImageList = imageListThumb;
-            this.StateImageList = imageListThumb;
-            this.Items.Clear();
+            // config list: the list, its image list and the events are changed on the UI thread
+            // only; this thread decodes the pages and makes their thumbnails.
+            int count_old = 0;
+            Invoke((MethodInvoker)delegate
+            {
+                imageListThumb.Dispose();
+                this.LargeImageList = imageListThumb;
+                this.SmallImageList = imageListThumb;
+                this.StateImageList = imageListThumb;
+                this.Items.Clear();
+                // Items were just cleared, so this is 0 and item indexes line up with the counter i.
+                count_old = this.Items.Count;
+            });
 
             // capact thumb
             int i = 0;
-            // Items were just cleared, so this is 0 and item indexes line up with the counter i.
-            int count_old = this.Items.Count;
             int count_new = files.Length;
             foreach (string file in files)
             {
@@ -104,30 +109,34 @@ namespace BookDriveEditorPro.ListFile
                 // Thumbnails are produced at 80x100 to match the ImageSize set on imageListThumb.
                 IFilter cp = new ThumbGenarate(80, 100, InterpolationMethod.NearestNeighbor);
                 Bitmap bmOld = new Bitmap(fl.FullName);
-                imageListThumb.Images.Add(cp.Apply(bmOld));
+                Bitmap thumb = cp.Apply(bmOld);
+                Invoke((MethodInvoker)delegate
+                {
+                    imageListThumb.Images.Add(thumb);
 
-                // add to list
-                this.Items.Add(
-                    fl.Name, i);
-                // The full path goes in the second column, so callers can recover the source file
-                // from a thumbnail item.
-                this.Items[count_old + i].SubItems.Add(fl.FullName);
+                    // add to list
+                    this.Items.Add(
+                        fl.Name, i);
+                    // The full path goes in the second column, so callers can recover the source
+                    // file from a thumbnail item.
+                    this.Items[count_old + i].SubItems.Add(fl.FullName);
+
+                    // Resize
+                    this_listResize.Invoke(this, null);
+                    this.Refresh();
+                });
                 // The source bitmap is disposed once its thumbnail is in the image list.
                 bmOld.Dispose();
-
-                // Resize
-                this_listResize.Invoke(this, null);
-                this.Refresh();
 
                 i++;
                 // Counts against all entries, including skipped ones, e.g. 3 added of 4 gives 75.
                 // If entries are skipped, the last report stays below 100.
                 int persent = (int)(((float)i / (float)count_new) * 100);
                 ProgressChangedEventArgs thisEvent = new ProgressChangedEventArgs(persent, (object)this);
-                this_listProgress.Invoke(this, thisEvent);
+                Invoke(this_listProgress, this, thisEvent);
             }
 
-            this_listLoadComplete.Invoke(this, null);
+            Invoke(this_listLoadComplete, this, null);
         }
         #endregion
 
@@ -158,8 +167,8 @@ namespace BookDriveEditorPro.ListFile
         #region Resize Event
         public delegate void ListResize(object sender, EventArgs e);
         /// <summary>
-        /// The add and remove accessors combine into a private field so the loader thread can
-        /// invoke it directly.
+        /// The add and remove accessors combine into a private field, which the loader thread
+        /// hands to the UI thread to invoke.
         /// </summary>
         public event ListResize listResize
         {
