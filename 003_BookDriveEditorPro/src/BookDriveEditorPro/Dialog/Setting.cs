@@ -65,12 +65,13 @@ namespace BookDriveEditorPro.Dialog
             frmWait.Location = new Point(Location.X + (Width / 2) - (frmWait.Width / 2), Location.Y + (Height / 2) - (frmWait.Height / 2));
             frmWait.Show();
             // The profile and image loading runs in Loading, which a BackgroundWorker hands to the
-            // UI thread. The form is disabled first so no handler can change dProp while it is
-            // being filled.
+            // UI thread once the dialog is shown (run while Mono is still showing it, it corrupts
+            // memory now and then). The form is disabled first so no handler can change dProp
+            // while it is being filled.
             bw = new BackgroundWorker();
             bw.DoWork += new DoWorkEventHandler(bw_DoWork);
             bw.RunWorkerCompleted += new RunWorkerCompletedEventHandler(bw_RunWorkerCompleted);
-            bw.RunWorkerAsync();
+            Shown += delegate { bw.RunWorkerAsync(); };
         }
 
         /// <summary>
