@@ -83,15 +83,10 @@ namespace SelroNix
             int w, h;
             byte[] rgb;
             using (Image source = Image.FromFile(imagePath))
-            using (Bitmap bitmap = new Bitmap(source.Width, source.Height, PixelFormat.Format24bppRgb))
+            using (Bitmap bitmap = Process.Imaging.Image.ToRgb24(source))
             {
                 w = source.Width;
                 h = source.Height;
-                using (Graphics g = Graphics.FromImage(bitmap))
-                {
-                    g.Clear(Color.White);
-                    g.DrawImage(source, 0, 0, w, h);
-                }
                 BitmapData data = bitmap.LockBits(new Rectangle(0, 0, w, h), ImageLockMode.ReadOnly, PixelFormat.Format24bppRgb);
                 byte[] row = new byte[data.Stride];
                 rgb = new byte[w * h * 3];

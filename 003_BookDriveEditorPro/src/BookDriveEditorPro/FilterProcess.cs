@@ -59,12 +59,7 @@ namespace BookDriveEditorPro
 			// Every step reads 8 bpp gray or 24 bpp RGB: any other page enters the chain as 24 bpp RGB.
 			if (imgSrc.PixelFormat != PixelFormat.Format8bppIndexed && imgSrc.PixelFormat != PixelFormat.Format24bppRgb)
 			{
-				imgProc = new Bitmap(imgSrc.Width, imgSrc.Height, PixelFormat.Format24bppRgb);
-				using (Graphics g = Graphics.FromImage(imgProc))
-				{
-					g.Clear(Color.White);
-					g.DrawImage(imgSrc, 0, 0, imgSrc.Width, imgSrc.Height);
-				}
+				imgProc = Process.Imaging.Image.ToRgb24(imgSrc);
 			}
 			FilterAllProcess();
 			return imgProc;

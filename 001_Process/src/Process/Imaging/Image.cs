@@ -32,6 +32,20 @@ namespace Process.Imaging
 		}
 
 		/// <summary>
+		/// Returns a 24 bpp RGB copy of an image of any pixel format, drawn over white.
+		/// </summary>
+		public static Bitmap ToRgb24(System.Drawing.Image src)
+		{
+			Bitmap dst = new Bitmap(src.Width, src.Height, PixelFormat.Format24bppRgb);
+			using (Graphics g = Graphics.FromImage(dst))
+			{
+				g.Clear(Color.White);
+				g.DrawImage(src, 0, 0, src.Width, src.Height);
+			}
+			return dst;
+		}
+
+		/// <summary>
 		/// New 8 bpp indexed image whose palette maps index i to gray level i.
 		/// </summary>
 		public static Bitmap CreateGrayscaleImage(int width, int height)
