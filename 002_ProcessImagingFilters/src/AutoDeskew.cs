@@ -26,7 +26,10 @@ namespace Process.Imaging.Filters
             IFilter edge = new CannyEdgeDetector();
 
             SkewDetection sdet = new SkewDetection();
-            sdet.ProcessImage(edge.Apply(b));
+            Bitmap edges = edge.Apply(b);
+            sdet.ProcessImage(edges);
+            edges.Dispose();
+            b.Dispose();
             skew = (float)sdet.SkewCorrect;
 
             // A zero skewRef disables the check. Otherwise a measurement more than 10 away from

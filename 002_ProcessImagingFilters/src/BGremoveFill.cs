@@ -209,9 +209,11 @@ namespace Process.Imaging.Filters
                 Process24Bit(srcCopyData, data, cpyData);
             }
             // All four bitmaps are unlocked. Only dst is returned; dstCopy and dstDone are
-            // discarded.
+            // disposed.
             dstDone.UnlockBits(srcCopyData);
             dstCopy.UnlockBits(cpyData);
+            dstDone.Dispose();
+            dstCopy.Dispose();
             dst.UnlockBits(data);
             srcImg.UnlockBits(srcData);
             return dst;
@@ -247,9 +249,8 @@ namespace Process.Imaging.Filters
             // do the job
             bool runLoop = true;
             countBG = 0;
-            // The raster scan also stops when runLoop is false. Each filled pixel first sets it to
-            // false, and only a non-background 3x3 neighbour sets it back to true. After a fill,
-            // the scan therefore continues only if the last pixel filled had such a neighbour.
+            // The raster scan stops when runLoop is false, which happens once more than sHeight
+            // pixels have been filled.
             for (int y = 0; (y < height) && runLoop != false; y++)
             {
                 
@@ -291,7 +292,7 @@ namespace Process.Imaging.Filters
                                                 ptr[k] = 255;
                                                 cpyPtr[k] = 255;
                                                 countBG++;
-                                                runLoop = false;
+                                                bool nextToContent = false;
                                                 // p2 sums the 3x3 neighbourhood from the reference
                                                 // copy, with background neighbours counted as 255.
                                                 // The sum is divided by 9 even at image edges, where
@@ -313,7 +314,7 @@ namespace Process.Imaging.Filters
                                                                 p2 += 255;
                                                             else
                                                             {
-                                                                runLoop = true;
+                                                                nextToContent = true;
                                                                 p2 += cpyPtr[f];
                                                             }
                                                         }
@@ -322,7 +323,7 @@ namespace Process.Imaging.Filters
                                                 // A pixel with only background neighbours stays pure
                                                 // white. A pixel next to content gets the average
                                                 // instead, which softens the boundary.
-                                                if (runLoop)
+                                                if (nextToContent)
                                                     ptr[k] = (byte)(p2 / 9);
                                                 // Within one brush row, only the first and the last
                                                 // pixel filled are kept as new seeds, which keeps
@@ -466,7 +467,7 @@ namespace Process.Imaging.Filters
                                                 cpyPtr[k + 1] = 255;
                                                 cpyPtr[k] = 255;
                                                 countBG++;
-                                                runLoop = false;
+                                                bool nextToContent = false;
                                                 // p2, p3 and p4 are the red, green and blue sums,
                                                 // averaged over a fixed 9 as in the 8-bit version.
                                                 float p2 = 0, p3 = 0, p4 = 0;
@@ -487,7 +488,7 @@ namespace Process.Imaging.Filters
                                                             }
                                                             else
                                                             {
-                                                                runLoop = true;
+                                                                nextToContent = true;
                                                                 p2 += cpyPtr[f + 2];
                                                                 p3 += cpyPtr[f + 1];
                                                                 p4 += cpyPtr[f];
@@ -495,7 +496,7 @@ namespace Process.Imaging.Filters
                                                         }
                                                     }
                                                 }
-                                                if (runLoop)
+                                                if (nextToContent)
                                                 {
                                                     ptr[k + 2] = (byte)(p2 / 9);
                                                     ptr[k + 1] = (byte)(p3 / 9);

@@ -51,7 +51,7 @@ namespace Process.Imaging.Filters
                 case ThresholdMethod.GlobalMedian:
                     return imgStat.Gray.Median;
                 case ThresholdMethod.GlobalMean:
-                    return imgStat.Gray.Median;
+                    return (int)imgStat.Gray.Mean;
                 case ThresholdMethod.GlobalMaxMin:
                     return ((imgStat.Gray.MaxLevel - imgStat.Gray.MinLevel) >> 1);
                 case ThresholdMethod.Iterative:
@@ -153,6 +153,7 @@ namespace Process.Imaging.Filters
                 throw new ArgumentException();
             // 24 bpp input is converted to grayscale first, so the thresholding below reads one
             // byte per pixel.
+            Bitmap input = srcImg;
             if (srcImg.PixelFormat == PixelFormat.Format24bppRgb)
             {
                 IFilter gFilter = new GrayscaleBT709();
@@ -160,7 +161,10 @@ namespace Process.Imaging.Filters
             }
             // Global statistics are taken after AutoLevel, so they describe the leveled image.
             IFilter laFilter = new AutoLevel();
-            srcImg = laFilter.Apply(srcImg);
+            Bitmap leveled = laFilter.Apply(srcImg);
+            if (srcImg != input)
+                srcImg.Dispose();
+            srcImg = leveled;
             int width = srcImg.Width;
             int height = srcImg.Height;
             ImageStatistics s;
@@ -235,6 +239,8 @@ namespace Process.Imaging.Filters
             }
             dstImg.UnlockBits(dstData);
             srcImg.UnlockBits(srcData);
+            // srcImg is the leveled copy here, never the caller's image.
+            srcImg.Dispose();
             return dstImg;
         }
 

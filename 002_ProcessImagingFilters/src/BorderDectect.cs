@@ -25,6 +25,7 @@ namespace Process.Imaging.Filters
         public unsafe BorderDectect.Border GetBorder(Bitmap srcImg)
         {
             // check pixel format
+            Bitmap input = srcImg;
             if (srcImg.PixelFormat != PixelFormat.Format8bppIndexed){
                 // convert image to grayscale
                 IFilter filter = new GrayscaleBT709();
@@ -89,13 +90,12 @@ namespace Process.Imaging.Filters
             }
             border.Bottom = bottom;
 
-            // The pointer restarts at Scan0, so this pass reads bottom - 2*top rows beginning at
-            // row 0.
-            ptr = (byte*)data.Scan0.ToPointer();
+            // The pointer restarts at row top, so this pass reads the rows from top to bottom.
+            ptr = (byte*)data.Scan0.ToPointer() + top * data.Stride;
             for (int i = 0; i < width; i++)
                 saveX[i] = 0;
 
-            for (int y = top; y < bottom - top; y++){
+            for (int y = top; y < bottom; y++){
                 for (int i = 0; i < width; ++i, ptr += pixel){
                     x = *ptr;
                     if (x > thValue)
@@ -105,8 +105,8 @@ namespace Process.Imaging.Filters
             }
             int subW = 10;
             // This takes a 10-wide moving average of the column counts, with the window clamped at
-            // the edges. It works in place, so already-smoothed values feed the windows to their
-            // right.
+            // the edges. The windows read the counts as they were before smoothing.
+            long[] countX = (long[])saveX.Clone();
             for (int i = 0; i < saveX.Length; i++){
                 int valN = 0; long sum = 0;
                 if (i - subW / 2 < 0)
@@ -114,9 +114,9 @@ namespace Process.Imaging.Filters
                 else
                     valN = i - subW / 2;
                 if (valN + subW >= saveX.Length)
-                    valN = saveX.Length - subW;
-                for (int p = valN; p < valN + subW; p++)
-                    sum += saveX[p];
+                    valN = System.Math.Max(0, saveX.Length - subW);
+                for (int p = valN; p < valN + subW && p < saveX.Length; p++)
+                    sum += countX[p];
                 sum /= subW;
                 saveX[i] = sum;
             }
@@ -126,9 +126,9 @@ namespace Process.Imaging.Filters
                     Xmax = saveX[i];
             }
             // Column values are scaled to 0..255 against the largest, so they can be compared with
-            // the gray threshold.
+            // the gray threshold. With no bright column at all they stay 0.
             for (int i = 0; i < saveX.Length; i++)
-                saveX[i] = (long)(((float)saveX[i] / (float)Xmax) * 255);
+                saveX[i] = (Xmax == 0) ? 0 : (long)(((float)saveX[i] / (float)Xmax) * 255);
 
             int left = 0;
             // Left is searched only in the first quarter, starting at column 1. Right is searched
@@ -166,6 +166,9 @@ namespace Process.Imaging.Filters
                 border.Center = ((border.Right - border.Left) / 2) + border.Left;
             }
             srcImg.UnlockBits(data);
+            // The grayscale copy made from another format is not needed any more.
+            if (srcImg != input)
+                srcImg.Dispose();
             return border;
         }
     }

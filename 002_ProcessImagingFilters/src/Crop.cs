@@ -171,6 +171,9 @@ namespace Process.Imaging.Filters
 			int dstHeight = endY - startY + 1 +
 				this.sellPadding.Top + this.sellPadding.Bottom;
 			// チェック
+			// A crop that leaves no pixels throws before the source is locked.
+			if ( dstWidth <= 0 || dstHeight <= 0 )
+				throw new ArgumentException( "The crop rectangle leaves no pixels." );
 			PixelFormat fmt = srcImg.PixelFormat == PixelFormat.Format8bppIndexed ?
 							  PixelFormat.Format8bppIndexed :
 							  PixelFormat.Format24bppRgb;

@@ -92,11 +92,12 @@ namespace Process.Imaging.Filters
         /// <returns></returns>
         public bool SizeGapIsZero(SizeGap sGap)
         {
-            // True when any one side is zero, not only when all four are.
+            // True only when all four sides are zero, as in a reference not yet set. A real gap
+            // may have one side of zero.
             return (
-                (sGap.left == 0) ||
-                (sGap.right == 0) ||
-                (sGap.top == 0) ||
+                (sGap.left == 0) &&
+                (sGap.right == 0) &&
+                (sGap.top == 0) &&
                 (sGap.bottom == 0)
                 );
         }
@@ -138,7 +139,7 @@ namespace Process.Imaging.Filters
             dtyGap.top = autoCrop.Top - manualCrop.Top;
             dtyGap.bottom = autoCrop.Bottom - manualCrop.Bottom;
 
-            // When the reference has a zero side, this image's gap becomes the reference. isZero
+            // When the reference is not set yet, this image's gap becomes the reference. isZero
             // stays true for this call, so the crop falls back to lastCrop.
             bool isZero = SizeGapIsZero(sizeGapRef);
             if (isZero == true) sizeGapRef = dtyGap;

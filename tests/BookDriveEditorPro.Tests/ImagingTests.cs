@@ -49,7 +49,7 @@ namespace BookDriveEditorPro.Tests
         }
 
         [Fact]
-        public void IterativeThresholdIsFoundFromThePageNotTheGivenNumber()
+        public void GlobalThresholdsAreFoundFromThePageNotTheGivenNumber()
         {
             // Cream paper from 150 to 229 with dark text lines from 20 to 59.
             Bitmap page = Gray(80, 60, (x, y) => (y / 6) % 3 == 0 ? 20 + (x % 40) : 150 + (x + y) % 80);
@@ -58,6 +58,10 @@ namespace BookDriveEditorPro.Tests
             Assert.Equal(low, high);
             Assert.Equal(80 * 36, high);
             Assert.True(White(new BlackAndWhite(250, ThresholdMethod.Fixed).Apply(page)) < high / 2);
+
+            // 40% black, 30% at 100 and 30% white: the mean, 106, lies above the median, 100.
+            Bitmap steps = Gray(100, 10, (x, y) => x < 40 ? 0 : x < 70 ? 100 : 255);
+            Assert.Equal(300, White(new BlackAndWhite(0, ThresholdMethod.GlobalMean).Apply(steps)));
         }
 
         static int White(Bitmap bw)
@@ -86,12 +90,44 @@ namespace BookDriveEditorPro.Tests
         }
 
         [Fact]
+        public void BilinearHalvingAveragesEachWholeBlock()
+        {
+            Bitmap checks = Gray(8, 8, (x, y) => (x + y) % 2 == 0 ? 0 : 200);
+            Bitmap half = new ImageResize(4, 4, InterpolationMethod.Bilinear).Apply(checks);
+            for (int y = 0; y < 4; y++)
+                for (int x = 0; x < 4; x++)
+                    Assert.Equal(100, half.GetPixel(x, y).R);
+        }
+
+        [Fact]
+        public void BackgroundFillGoesOnToTheNextRegionUntilItsShareIsFilled()
+        {
+            // A light margin, a dark frame 5 pixels wide, and a light page inside. The margin,
+            // filled first, is under 30% of the background, so the page is filled too.
+            Bitmap gray = Gray(100, 80, (x, y) => x < 3 || y < 3 || x > 96 || y > 76 || (x > 7 && y > 7 && x < 92 && y < 72) ? 220 : 0);
+            foreach (Bitmap page in new[] { gray, Image.ToRgb24(gray) })
+            {
+                Bitmap clean = new BGremoveFill(200, 7).Apply(page);
+                Assert.Equal(255, clean.GetPixel(0, 0).R);
+                Assert.Equal(255, clean.GetPixel(50, 40).R);
+            }
+        }
+
+        [Fact]
         public void GetBorderFindsTheLightPageOnADarkBed()
         {
             Bitmap scan = Rgb(200, 240, Color.FromArgb(30, 30, 30), new Rectangle(20, 30, 150, 180), Color.FromArgb(235, 235, 225));
             BorderDectect.Border b = new BorderDectect().GetBorder(scan);
             Assert.Equal(30, b.Top);
             Assert.Equal(209, b.Bottom);
+            // The 10-wide moving average of the column counts (page columns 20 to 169) crosses
+            // the threshold at 17 and 173.
+            Assert.Equal(17, b.Left);
+            Assert.Equal(173, b.Right);
+
+            // A page low on the bed: its columns are counted over its own rows.
+            b = new BorderDectect().GetBorder(Rgb(200, 240, Color.FromArgb(30, 30, 30), new Rectangle(20, 100, 150, 110), Color.FromArgb(235, 235, 225)));
+            Assert.Equal(100, b.Top);
             Assert.InRange(b.Left, 15, 25);
             Assert.InRange(b.Right, 165, 175);
         }

@@ -94,10 +94,11 @@ namespace BookDriveEditorPro.Tests
             Assert.Equal(10, left.prog);
             Assert.Equal("Despeckling..", left.status_left);
             Assert.Equal("Despeckling..", right.status_right);
-            // Down the middle the bars stay dark between white background; the frame is gone.
+            // Down the middle the bars stay dark between light background (halving averages the
+            // specks left in it); the frame is gone.
             int bars = 0;
             for (int y = 1; y < 74; y++)
-                bars += (Level(l, 27, y) < 100 && Level(l, 27, y - 1) == 255) ? 1 : 0;
+                bars += (Level(l, 27, y) < 100 && Level(l, 27, y - 1) > 200) ? 1 : 0;
             Assert.InRange(bars, 8, 12);
             Assert.Equal(255, Level(l, 27, 0));
         }

@@ -119,61 +119,67 @@ namespace VelvoVia
             // Overwrites the whole settings file. Every section is rewritten from the controls,
             // not from GlobalVar.
             XmlTextWriter xmlTextWriter = new XmlTextWriter(xmlFilename.ToString(), Encoding.UTF8);
-            xmlTextWriter.WriteStartDocument();
-            xmlTextWriter.WriteComment("Last modify on " + System.DateTime.Now.ToString());
+            try
+            {
+                xmlTextWriter.WriteStartDocument();
+                xmlTextWriter.WriteComment("Last modify on " + System.DateTime.Now.ToString());
 
-            xmlTextWriter.WriteStartElement("Optimizer");
+                xmlTextWriter.WriteStartElement("Optimizer");
 
-            xmlTextWriter.WriteStartElement("PdfColorImage");
-            // SelectedIndex is stored, so the combo item order defines the enum value read back.
-            // -1 is written when nothing is selected.
-            xmlTextWriter.WriteElementString("Downsample", cboPCDwn.SelectedIndex.ToString());
-            xmlTextWriter.WriteElementString("DPI", numPCPPIR.Value.ToString());
-            xmlTextWriter.WriteElementString("AboveDPI", numPCPPIA.Value.ToString());
-            xmlTextWriter.WriteElementString("Compression", cboPCCps.SelectedIndex.ToString());
-            setQty(cboPCQty, xmlTextWriter);
-            xmlTextWriter.WriteEndElement();
+                xmlTextWriter.WriteStartElement("PdfColorImage");
+                // SelectedIndex is stored, so the combo item order defines the enum value read back.
+                // -1 is written when nothing is selected.
+                xmlTextWriter.WriteElementString("Downsample", cboPCDwn.SelectedIndex.ToString());
+                xmlTextWriter.WriteElementString("DPI", numPCPPIR.Value.ToString());
+                xmlTextWriter.WriteElementString("AboveDPI", numPCPPIA.Value.ToString());
+                xmlTextWriter.WriteElementString("Compression", cboPCCps.SelectedIndex.ToString());
+                setQty(cboPCQty, xmlTextWriter);
+                xmlTextWriter.WriteEndElement();
 
-            xmlTextWriter.WriteStartElement("PdfGrayscale");
-            xmlTextWriter.WriteElementString("Downsample", cboPGDwn.SelectedIndex.ToString());
-            xmlTextWriter.WriteElementString("DPI", numPGPPIR.Value.ToString());
-            xmlTextWriter.WriteElementString("AboveDPI", numPGPPIA.Value.ToString());
-            xmlTextWriter.WriteElementString("Compression", cboPGCps.SelectedIndex.ToString());
-            setQty(cboPGQty, xmlTextWriter);
-            xmlTextWriter.WriteEndElement();
+                xmlTextWriter.WriteStartElement("PdfGrayscale");
+                xmlTextWriter.WriteElementString("Downsample", cboPGDwn.SelectedIndex.ToString());
+                xmlTextWriter.WriteElementString("DPI", numPGPPIR.Value.ToString());
+                xmlTextWriter.WriteElementString("AboveDPI", numPGPPIA.Value.ToString());
+                xmlTextWriter.WriteElementString("Compression", cboPGCps.SelectedIndex.ToString());
+                setQty(cboPGQty, xmlTextWriter);
+                xmlTextWriter.WriteEndElement();
 
-            xmlTextWriter.WriteStartElement("PdfMonochrome");
-            xmlTextWriter.WriteElementString("Downsample", cboPMDwn.SelectedIndex.ToString());
-            xmlTextWriter.WriteElementString("DPI", numPMPPIR.Value.ToString());
-            xmlTextWriter.WriteElementString("AboveDPI", numPMPPIA.Value.ToString());
-            xmlTextWriter.WriteElementString("Compression", cboPMCps.SelectedIndex.ToString());
-            xmlTextWriter.WriteEndElement();
+                xmlTextWriter.WriteStartElement("PdfMonochrome");
+                xmlTextWriter.WriteElementString("Downsample", cboPMDwn.SelectedIndex.ToString());
+                xmlTextWriter.WriteElementString("DPI", numPMPPIR.Value.ToString());
+                xmlTextWriter.WriteElementString("AboveDPI", numPMPPIA.Value.ToString());
+                xmlTextWriter.WriteElementString("Compression", cboPMCps.SelectedIndex.ToString());
+                xmlTextWriter.WriteEndElement();
 
 
-            xmlTextWriter.WriteStartElement("TiffColorImage");
-            xmlTextWriter.WriteElementString("Downsample", cboTCDwn.SelectedIndex.ToString());
-            xmlTextWriter.WriteElementString("DPI", numTCPPIR.Value.ToString());
-            xmlTextWriter.WriteElementString("AboveDPI", numTCPPIA.Value.ToString());
-            xmlTextWriter.WriteElementString("Compression", cboTCCps.SelectedIndex.ToString());
-            xmlTextWriter.WriteEndElement();
+                xmlTextWriter.WriteStartElement("TiffColorImage");
+                xmlTextWriter.WriteElementString("Downsample", cboTCDwn.SelectedIndex.ToString());
+                xmlTextWriter.WriteElementString("DPI", numTCPPIR.Value.ToString());
+                xmlTextWriter.WriteElementString("AboveDPI", numTCPPIA.Value.ToString());
+                xmlTextWriter.WriteElementString("Compression", cboTCCps.SelectedIndex.ToString());
+                xmlTextWriter.WriteEndElement();
 
-            xmlTextWriter.WriteStartElement("TiffGrayscale");
-            xmlTextWriter.WriteElementString("Downsample", cboTGDwn.SelectedIndex.ToString());
-            xmlTextWriter.WriteElementString("DPI", numTGPPIR.Value.ToString());
-            xmlTextWriter.WriteElementString("AboveDPI", numTGPPIA.Value.ToString());
-            xmlTextWriter.WriteElementString("Compression", cboTGCps.SelectedIndex.ToString());
-            xmlTextWriter.WriteEndElement();
+                xmlTextWriter.WriteStartElement("TiffGrayscale");
+                xmlTextWriter.WriteElementString("Downsample", cboTGDwn.SelectedIndex.ToString());
+                xmlTextWriter.WriteElementString("DPI", numTGPPIR.Value.ToString());
+                xmlTextWriter.WriteElementString("AboveDPI", numTGPPIA.Value.ToString());
+                xmlTextWriter.WriteElementString("Compression", cboTGCps.SelectedIndex.ToString());
+                xmlTextWriter.WriteEndElement();
 
-            xmlTextWriter.WriteStartElement("TiffMonochrome");
-            xmlTextWriter.WriteElementString("Downsample", cboTMDwn.SelectedIndex.ToString());
-            xmlTextWriter.WriteElementString("DPI", numTMPPIR.Value.ToString());
-            xmlTextWriter.WriteElementString("AboveDPI", numTMPPIA.Value.ToString());
-            xmlTextWriter.WriteElementString("Compression", cboTMCps.SelectedIndex.ToString());
-            xmlTextWriter.WriteEndElement();
+                xmlTextWriter.WriteStartElement("TiffMonochrome");
+                xmlTextWriter.WriteElementString("Downsample", cboTMDwn.SelectedIndex.ToString());
+                xmlTextWriter.WriteElementString("DPI", numTMPPIR.Value.ToString());
+                xmlTextWriter.WriteElementString("AboveDPI", numTMPPIA.Value.ToString());
+                xmlTextWriter.WriteElementString("Compression", cboTMCps.SelectedIndex.ToString());
+                xmlTextWriter.WriteEndElement();
 
-            xmlTextWriter.WriteEndElement();
-            xmlTextWriter.WriteEndDocument();
-            xmlTextWriter.Close();
+                xmlTextWriter.WriteEndElement();
+                xmlTextWriter.WriteEndDocument();
+            }
+            finally
+            {
+                xmlTextWriter.Close();
+            }
         }
 
         private bool IsModify;

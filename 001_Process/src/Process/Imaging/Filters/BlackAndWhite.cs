@@ -56,7 +56,7 @@ namespace Process.Imaging.Filters
 					return imgStat.Gray.Median;
 
 				case ThresholdMethod.GlobalMean:
-					return imgStat.Gray.Median;
+					return (int)imgStat.Gray.Mean;
 
 				case ThresholdMethod.GlobalMaxMin:
 					return ( imgStat.Gray.Max + imgStat.Gray.Min ) >> 1;
@@ -140,6 +140,7 @@ namespace Process.Imaging.Filters
 				throw new ArgumentException();
 
             IFilter grayFilter;
+			Bitmap input = srcImg;
 
 			if( srcImg.PixelFormat == PixelFormat.Format24bppRgb )
 			{
@@ -165,8 +166,6 @@ namespace Process.Imaging.Filters
 			BitmapData srcImgData = srcImg.LockBits( new Rectangle( 0, 0, width, height ), ImageLockMode.ReadOnly, srcImg.PixelFormat );
 			Bitmap BWImg = Image.CreateBlackWhiteImage( width, height );
 			BitmapData BWImgData = BWImg.LockBits( new Rectangle( 0, 0, width, height ), ImageLockMode.ReadWrite, BWImg.PixelFormat  );
-
-			Bitmap test =  srcImg.Clone( new Rectangle( 0 ,0, srcImg.Width, srcImg.Height ), srcImg.PixelFormat );
 
 			if( srcImg.PixelFormat == PixelFormat.Format8bppIndexed ) 
 			{
@@ -221,6 +220,9 @@ namespace Process.Imaging.Filters
 
 			BWImg.UnlockBits( BWImgData );
 			srcImg.UnlockBits( srcImgData );
+			// The grayscale copy made from a 24bpp input is not needed any more.
+			if( srcImg != input )
+				srcImg.Dispose();
 
 			return BWImg;
 		}

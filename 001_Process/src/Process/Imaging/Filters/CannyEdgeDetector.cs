@@ -18,6 +18,7 @@ namespace Process.Imaging.Filters
 
 		public unsafe Bitmap Apply(Bitmap srcImg)
 		{
+			Bitmap input = srcImg;
 			if (srcImg.PixelFormat != PixelFormat.Format8bppIndexed)
 				srcImg = new GrayscaleBT709().Apply(srcImg);
 			int width = srcImg.Width;
@@ -32,6 +33,8 @@ namespace Process.Imaging.Filters
 					gray[y * width + x] = src[x];
 			}
 			srcImg.UnlockBits(srcData);
+			if (srcImg != input)
+				srcImg.Dispose();
 
 			// Gaussian smoothing
 			float[] kernel = new float[5];

@@ -248,10 +248,10 @@ namespace Process.Imaging.Filters
                                         for (int j = 0; j < yy; j++)
                                         {
                                             // The last row takes the fractional part of the span
-                                            // end. The first row takes Math.Ceiling(t) - t of the
-                                            // span start, except when y = 0, where the span starts
-                                            // on a whole row and keeps weight 1. Rows in between
-                                            // take 1.
+                                            // end. The first row takes 1 minus the fractional part
+                                            // of the span start, so a span that starts on a whole
+                                            // row (always at y = 0) keeps weight 1 for it. Rows in
+                                            // between take 1.
                                             if (j == yy - 1)
                                             {
                                                 double t1 = (y + 1) * ratio2;
@@ -260,7 +260,7 @@ namespace Process.Imaging.Filters
                                             else if (j == 0 && y != 0)
                                             {
                                                 double t1 = (y) * ratio2;
-                                                coeff2 = (float)(Math.Ceiling(t1) - t1);
+                                                coeff2 = (float)(Math.Floor(t1) + 1 - t1);
                                             }
                                             else
                                             {
@@ -277,7 +277,7 @@ namespace Process.Imaging.Filters
                                                 else if (i == 0 && x != 0)
                                                 {
                                                     double t1 = (x) * ratio1;
-                                                    coeff1 = (float)(Math.Ceiling(t1) - t1);
+                                                    coeff1 = (float)(Math.Floor(t1) + 1 - t1);
                                                 }
                                                 else
                                                 {

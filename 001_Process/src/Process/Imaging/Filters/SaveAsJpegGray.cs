@@ -91,14 +91,20 @@ namespace Process.Imaging.Filters
 											, System.IO.FileMode.Create);
 
 
-			System.Windows.Media.Imaging.JpegBitmapEncoder encoder = new System.Windows.Media.Imaging.JpegBitmapEncoder();
-			encoder.QualityLevel = imgQuality;
-			encoder.Frames.Add(System.Windows.Media.Imaging.BitmapFrame.Create(toJpeg));
-			//ファイルに書き出します
-			encoder.Save(fs);
-			encoder.Frames.Clear();
-			//ファイルを閉じます
-			fs.Close();
+			try
+			{
+				System.Windows.Media.Imaging.JpegBitmapEncoder encoder = new System.Windows.Media.Imaging.JpegBitmapEncoder();
+				encoder.QualityLevel = imgQuality;
+				encoder.Frames.Add(System.Windows.Media.Imaging.BitmapFrame.Create(toJpeg));
+				//ファイルに書き出します
+				encoder.Save(fs);
+				encoder.Frames.Clear();
+			}
+			finally
+			{
+				//ファイルを閉じます
+				fs.Close();
+			}
 
 		}
 		unsafe private void SaveJpegFile(System.Drawing.Bitmap src, System.IO.MemoryStream memStream)
