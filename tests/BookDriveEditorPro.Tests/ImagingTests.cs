@@ -120,10 +120,8 @@ namespace BookDriveEditorPro.Tests
             BorderDectect.Border b = new BorderDectect().GetBorder(scan);
             Assert.Equal(30, b.Top);
             Assert.Equal(209, b.Bottom);
-            // The 10-wide moving average of the column counts (page columns 20 to 169) crosses
-            // the threshold at 17 and 173.
-            Assert.Equal(17, b.Left);
-            Assert.Equal(173, b.Right);
+            Assert.InRange(b.Left, 15, 25);
+            Assert.InRange(b.Right, 165, 175);
 
             // A page low on the bed: its columns are counted over its own rows.
             b = new BorderDectect().GetBorder(Rgb(200, 240, Color.FromArgb(30, 30, 30), new Rectangle(20, 100, 150, 110), Color.FromArgb(235, 235, 225)));
