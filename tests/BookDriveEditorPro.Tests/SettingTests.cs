@@ -78,8 +78,13 @@ namespace BookDriveEditorPro.Tests
             typeof(Configure).GetField("filepath", BindingFlags.NonPublic | BindingFlags.Instance)
                 .SetValue(s.config, up + dir.TrimStart('/').Replace('/', '\\') + "\\configure.con");
             s.config.LoadConfig();
-            s.dProp.filepath = s.config.capConfig.SettingFile[lastUse];
-            s.dProp.setting();
+            // LastUseIndex -1 stands for the default profile, as in MainForm.
+            if (lastUse < 0) s.dProp.LoadDefault();
+            else
+            {
+                s.dProp.filepath = s.config.capConfig.SettingFile[lastUse];
+                s.dProp.setting();
+            }
             s.Show();
             DateTime end = DateTime.Now.AddSeconds(30);
             while (!s.Enabled && DateTime.Now < end) Application.DoEvents();
@@ -222,6 +227,18 @@ namespace BookDriveEditorPro.Tests
             Assert.Equal(new[] { "Default Setting", "Book", "User define." }, Items(F<ComboBox>(s, "cmbProfile")));
             Assert.DoesNotContain("Old", ConfigText());
             Assert.True(File.Exists(Ini("Book")));
+            s.Close();
+        }
+
+        [Fact]
+        public void DeleteOnTheDefaultEntryDeletesNothing()
+        {
+            WriteProfile("Book", "b");
+            Setting s = Open(-1, "Book");
+            Answer(f => Press(f, "Yes"));
+            F<ToolStripMenuItem>(s, "deleteToolStripMenuItem").PerformClick();
+            Assert.True(File.Exists(Ini("Book")));
+            Assert.Equal(new[] { "Default Setting", "Book", "User define." }, Items(F<ComboBox>(s, "cmbProfile")));
             s.Close();
         }
 

@@ -354,7 +354,9 @@ namespace BookDriveEditorPro.Dialog
 			if (toolProfile.Text == delete)
 			{
 				DialogResult res = MessageBox.Show("Are you sure to delete the current profile?", "Delete profile.", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-				if (res == DialogResult.Yes)
+				// As with save, only a listed profile is deleted: the first and last combo entries
+				// have no file.
+				if ((res == DialogResult.Yes) && (this.cmbProfile.SelectedIndex > 0) && (this.cmbProfile.SelectedIndex < this.cmbProfile.Items.Count - 1))
 				{
 					// The combo index is one ahead of the array index.
 					string dlg = config.capConfig.SettingFile[cmbProfile.SelectedIndex - 1];
