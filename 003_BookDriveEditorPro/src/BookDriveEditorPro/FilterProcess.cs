@@ -28,6 +28,11 @@ namespace BookDriveEditorPro
 
 		private Bitmap imgProc;
 
+		/// <summary>
+		/// The caller's page, which the chain never disposes.
+		/// </summary>
+		private Bitmap imgPage;
+
 		private int procCount;
 
 		public string status_left = "";
@@ -51,10 +56,11 @@ namespace BookDriveEditorPro
 		/// <summary>
 		/// Each filter's output replaces imgProc, so the returned bitmap is the result of the last
 		/// step that ran, or the page itself when none ran (as 24 bpp RGB if it was neither that nor
-		/// 8 bpp gray).
+		/// 8 bpp gray). Each replaced intermediate is disposed; the page never is.
 		/// </summary>
 		public Bitmap RunProcess(Bitmap imgSrc)
 		{
+			imgPage = imgSrc;
 			imgProc = imgSrc;
 			// Every step reads 8 bpp gray or 24 bpp RGB: any other page enters the chain as 24 bpp RGB.
 			if (imgSrc.PixelFormat != PixelFormat.Format8bppIndexed && imgSrc.PixelFormat != PixelFormat.Format24bppRgb)
@@ -63,6 +69,19 @@ namespace BookDriveEditorPro
 			}
 			FilterAllProcess();
 			return imgProc;
+		}
+
+		/// <summary>
+		/// Makes next the image in process and disposes the one it replaces, unless that is the
+		/// caller's page or next itself (a filter can hand back its input unchanged).
+		/// </summary>
+		private void SetProc(Bitmap next)
+		{
+			if (imgProc != imgPage && imgProc != next)
+			{
+				imgProc.Dispose();
+			}
+			imgProc = next;
 		}
 
 		/// <summary>
@@ -125,12 +144,12 @@ namespace BookDriveEditorPro
 					case 0:
 						status_left = "Rotating..";
 						IFilter filter = new Rotate(pprop.filProp.LeftRotation, InterpolationMethod.Bilinear);
-						imgProc = filter.Apply(imgProc);
+						SetProc(filter.Apply(imgProc));
 						break;
 					case 1:
 						status_right = "Rotating..";
 						IFilter filter2 = new Rotate(pprop.filProp.RightRotation, InterpolationMethod.Bilinear);
-						imgProc = filter2.Apply(imgProc);
+						SetProc(filter2.Apply(imgProc));
 						break;
 				}
 			}
@@ -169,7 +188,7 @@ namespace BookDriveEditorPro
 						}
 						break;
 				}
-				imgProc = filter.Apply(imgProc);
+				SetProc(filter.Apply(imgProc));
 			}
 			if (pprop.filProp.ImageFilter.AutoLevel)
 			{
@@ -194,7 +213,7 @@ namespace BookDriveEditorPro
 				{
 					filter3 = new AutoLevel();
 				}
-				imgProc = filter3.Apply(imgProc);
+				SetProc(filter3.Apply(imgProc));
 			}
 			if (pprop.filProp.ImageFilter.Crop)
 			{
@@ -214,7 +233,7 @@ namespace BookDriveEditorPro
 						}
 						IFilter filter4 = new Crop(pprop.filProp.CropLeftBorder.X, pprop.filProp.CropLeftBorder.Y,
 							pprop.filProp.CropLeftBorder.Width, pprop.filProp.CropLeftBorder.Height, blankPadding);
-						imgProc = filter4.Apply(imgProc);
+						SetProc(filter4.Apply(imgProc));
 						break;
 					case 1:
 						status_right = "Croping..";
@@ -227,7 +246,7 @@ namespace BookDriveEditorPro
 						}
 						IFilter filter5 = new Crop(pprop.filProp.CropRightBorder.X, pprop.filProp.CropRightBorder.Y,
 							pprop.filProp.CropRightBorder.Width, pprop.filProp.CropRightBorder.Height, blankPadding);
-						imgProc = filter5.Apply(imgProc);
+						SetProc(filter5.Apply(imgProc));
 						break;
 				}
 			}
@@ -244,7 +263,7 @@ namespace BookDriveEditorPro
 						break;
 				}
 				IFilter filter6 = new BrightnessContrast(pprop.filProp.Brightness, pprop.filProp.Contrast);
-				imgProc = filter6.Apply(imgProc);
+				SetProc(filter6.Apply(imgProc));
 			}
 			if (pprop.filProp.ImageFilter.Sharpen)
 			{
@@ -259,7 +278,7 @@ namespace BookDriveEditorPro
 						break;
 				}
 				IFilter filter7 = new Sharpen();
-				imgProc = filter7.Apply(imgProc);
+				SetProc(filter7.Apply(imgProc));
 			}
 			if (pprop.filProp.ImageFilter.Background)
 			{
@@ -293,7 +312,7 @@ namespace BookDriveEditorPro
 							break;
 						}
 				}
-				imgProc = filter8.Apply(imgProc);
+				SetProc(filter8.Apply(imgProc));
 			}
 			// Scale factor from the resize step, kept at 1 when resizing is off so despeckle can
 			// reuse it.
@@ -332,7 +351,7 @@ namespace BookDriveEditorPro
 				width = (int) (width*num);
 				height = (int) (height*num);
 				IFilter filter9 = new ResizeBilinear(width, height);
-				imgProc = filter9.Apply(imgProc);
+				SetProc(filter9.Apply(imgProc));
 			}
 			// Modes 0 and 1 both map to Otsu; any unlisted mode also stays Otsu.
 			var thresholdMethod = ThresholdMethod.Otsu;
@@ -361,17 +380,17 @@ namespace BookDriveEditorPro
 					if (thresholdMethod == ThresholdMethod.Sauvola)
 					{
 						IFilter filter10 = new LocalThreshold();
-						imgProc = filter10.Apply(imgProc);
+						SetProc(filter10.Apply(imgProc));
 					}
 					else
 					{
 						IFilter filter11 = new BlackAndWhite(pprop.filProp.ThresholdValue, thresholdMethod, 12);
-						imgProc = filter11.Apply(imgProc);
+						SetProc(filter11.Apply(imgProc));
 					}
 					break;
 				case PixelFormat.Format8bppIndexed:
 					IFilter filter12 = new GrayscaleBT709();
-					imgProc = filter12.Apply(imgProc);
+					SetProc(filter12.Apply(imgProc));
 					break;
 				case PixelFormat.Format24bppRgb:
 					break;
@@ -389,7 +408,7 @@ namespace BookDriveEditorPro
 						break;
 				}
 				IFilter filter13 = new BlackBorderRemoval(pprop.filProp.BlackBorderSize);
-				imgProc = filter13.Apply(imgProc);
+				SetProc(filter13.Apply(imgProc));
 			}
 			if (pprop.filProp.ImageFilter.Despeckle)
 			{
@@ -411,7 +430,7 @@ namespace BookDriveEditorPro
 					num4 = (int) (num4*num);
 				}
 				IFilter filter14 = new NoiseRemoveWithColor(num4);
-				imgProc = filter14.Apply(imgProc);
+				SetProc(filter14.Apply(imgProc));
 			}
 		}
 	}
