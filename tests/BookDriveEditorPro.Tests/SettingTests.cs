@@ -99,7 +99,7 @@ namespace BookDriveEditorPro.Tests
         }
 
         /// <summary>Runs act on the next modal form (a message box or a file dialog).</summary>
-        static void Answer(Action<Form> act)
+        static Timer Answer(Action<Form> act)
         {
             Timer t = new Timer();
             t.Interval = 100;
@@ -114,6 +114,7 @@ namespace BookDriveEditorPro.Tests
                     }
             };
             t.Start();
+            return t;
         }
 
         static void Press(Form f, string text)
@@ -269,6 +270,25 @@ namespace BookDriveEditorPro.Tests
             Assert.Equal("pg09, pg11, pg13, ...", F<Label>(s, "lblSample").Text);
             F<TextBox>(s, "txtSuffix").Text = "_scanned_page";
             Assert.Equal("pg09_scanned_page, pg11_scan...", F<Label>(s, "lblSample").Text);
+            s.Close();
+        }
+
+        [Fact]
+        public void ADestinationTypedIntoTheBoxIsTakenWithoutTheFolderBrowser()
+        {
+            WriteProfile("Book", "");
+            Setting s = Open(0, "Book");
+            TextBox txt = F<TextBox>(s, "txtDesination");
+            string folder = Path.Combine(dir, "out");
+            Directory.CreateDirectory(folder);
+            txt.Focus();
+            bool browsed = false;
+            Timer t = Answer(f => { browsed = true; f.Close(); });
+            txt.Text = folder.Substring(0, folder.Length - 1);
+            txt.Text = folder;
+            t.Dispose();
+            Assert.False(browsed);
+            Assert.Equal(folder, s.dProp.nameProp.Destination);
             s.Close();
         }
 

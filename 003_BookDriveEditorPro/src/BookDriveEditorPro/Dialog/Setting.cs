@@ -433,14 +433,15 @@ namespace BookDriveEditorPro.Dialog
 
         /// <summary>
         /// The destination is stored only when the folder exists. Otherwise the folder browser is
-        /// opened. Choosing a folder there sets Text again and re-enters this handler, while
-        /// cancelling leaves the old destination in dProp.
+        /// opened, unless the user is typing in the box (then OK asks). Choosing a folder there
+        /// sets Text again and re-enters this handler, while cancelling leaves the old destination
+        /// in dProp.
         /// </summary>
         private void txtDesination_TextChanged(System.Object sender, System.EventArgs e)
         {
             if ((Directory.Exists(this.txtDesination.Text) != false))
                 dProp.nameProp.Destination = txtDesination.Text;
-            else
+            else if (!this.txtDesination.Focused)
             {
                 btnDestination_Click(sender, e);
             }
