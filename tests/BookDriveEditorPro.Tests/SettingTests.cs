@@ -314,6 +314,11 @@ namespace BookDriveEditorPro.Tests
             Assert.Equal(2m, Math.Round(w.Value, 2));
             unit.SelectedIndex = 0;
             Assert.Equal(50.8m, Math.Round(w.Value, 1));
+            // A custom width typed in inches keeps its fraction: 8.5 in at 600 dpi.
+            unit.SelectedIndex = 1;
+            typeof(Setting).GetField("ResizeByMouseKey", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(s, true);
+            w.Value = 8.5m;
+            Assert.Equal(5101, s.dProp.filProp.ResizeWidth);
             s.Close();
         }
 

@@ -123,9 +123,10 @@ namespace BookDriveEditorPro.Dialog
 			else
 			{
 
-				// The cast truncates to whole units, so an inch value of 8.50 is converted as 8.
-				int w = (int)this.numResizeWidth.Value;
-				int h = (int)this.numResizeHeight.Value;
+				// The spinner values keep their fractions, so an inch value of 8.50 is converted as
+				// 8.5.
+				double w = (double)this.numResizeWidth.Value;
+				double h = (double)this.numResizeHeight.Value;
 				int ww = 0;
 				int hh = 0;
 
@@ -140,8 +141,8 @@ namespace BookDriveEditorPro.Dialog
 						hh = (int)(h * dProp.filProp.ImageDPI) + 1;
 						break;
 					case 2://pixel
-						ww = w;
-						hh = h;
+						ww = (int)w;
+						hh = (int)h;
 						break;
 				}
 
