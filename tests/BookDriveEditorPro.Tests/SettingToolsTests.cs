@@ -177,7 +177,11 @@ namespace BookDriveEditorPro.Tests
                 object auto = view.Image;
                 // The eyedropper picks a text line: the offset is the automatic threshold less the picked colour.
                 Call(f, "btnLeftChangeCur_Click", f, EventArgs.Empty);
+                // The armed cursor is made once, not at every mouse move.
+                Call(f, "picViewLeft_MouseMove", f, new MouseEventArgs(MouseButtons.None, 0, 1, 1, 0));
+                Cursor armed = view.Cursor;
                 Call(f, "picViewLeft_MouseMove", f, new MouseEventArgs(MouseButtons.None, 0, view.Width / 2, view.Height * 126 / 1000, 0));
+                Assert.Same(armed, view.Cursor);
                 Call(f, "picViewLeft_Click", f, EventArgs.Empty);
                 Assert.NotSame(auto, view.Image);
                 Assert.True((int)F(f, "constLeftRed") > 100);

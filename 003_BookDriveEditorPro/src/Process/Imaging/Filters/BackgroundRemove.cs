@@ -59,6 +59,12 @@ namespace Process.Imaging.Filters
         private viewType viewModeLeft;
         private viewType viewModeRight;
 
+        /// <summary>
+        /// The eyedropper cursor, made once from its resource and shared by both views, so mouse
+        /// moves make no new icon handles.
+        /// </summary>
+        private static readonly Cursor cursorEyedrop = new System.Windows.Forms.Cursor(BookDriveEditorPro.Properties.Resources.eyedrop.GetHicon());
+
         public BackgroundRemove()
         {
             InitializeComponent();
@@ -205,10 +211,8 @@ namespace Process.Imaging.Filters
 
                 if (userLeftMode == true)
                 {
-                    // While armed, the eyedropper cursor is rebuilt on every mouse move.
-                    Bitmap cursorBitmapEyedrop = BookDriveEditorPro.Properties.Resources.eyedrop;
-                    IntPtr cursorImageEyedrop = cursorBitmapEyedrop.GetHicon();
-                    picViewLeft.Cursor = new System.Windows.Forms.Cursor(cursorImageEyedrop);
+                    // While armed, the view shows the eyedropper cursor.
+                    picViewLeft.Cursor = cursorEyedrop;
                 }
                 else
                 {
@@ -369,11 +373,9 @@ namespace Process.Imaging.Filters
             {
                 if (imgRight.PixelFormat != PixelFormat.Format1bppIndexed)
                 {
-                    Bitmap cursorBitmapEyedrop = BookDriveEditorPro.Properties.Resources.eyedrop;
-                    IntPtr cursorImageEyedrop = cursorBitmapEyedrop.GetHicon();
                     if (userRightMode == true)
                     {
-                        picViewRight.Cursor = new System.Windows.Forms.Cursor(cursorImageEyedrop);
+                        picViewRight.Cursor = cursorEyedrop;
                     }
                     else
                     {
