@@ -217,6 +217,16 @@ namespace BookDriveEditorPro.Tests
         }
 
         [Fact]
+        public void AProfileThatCannotBeWrittenIsReported()
+        {
+            string caption = null;
+            Timer t = Answer(f => { caption = f.Text; Press(f, "OK"); });
+            SaveProfile("missing\\Book", p => { });
+            t.Dispose();
+            Assert.Equal("Profile not saved.", caption);
+        }
+
+        [Fact]
         public void DeleteRemovesTheFileAndItsEntry()
         {
             WriteProfile("Book", "b");

@@ -454,8 +454,8 @@ namespace BookDriveEditorPro
             strini = setvalue(strini, sesParam, "ResizeHeight", filProp.ResizeHeight.ToString());
             strini = setvalue(strini, sesParam, "Unit", filProp.Unit.ToString());
 
-            // Any IO failure is swallowed, so the caller gets no sign that the save failed. The
-            // file is written twice with the same content.
+            // An IO failure is shown to the user, so a profile that was not written is not taken
+            // as saved. The file is written twice with the same content.
             try
             {
                 System.IO.StreamWriter sw = new System.IO.StreamWriter(filepath);
@@ -464,8 +464,9 @@ namespace BookDriveEditorPro
                 sw.Close();
                 System.IO.File.WriteAllText(filepath, strini);
             }
-            catch
+            catch (Exception ex)
             {
+                System.Windows.Forms.MessageBox.Show("This profile could not be saved! " + ex.Message, "Profile not saved.", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
             }
         }
         /// <summary>
