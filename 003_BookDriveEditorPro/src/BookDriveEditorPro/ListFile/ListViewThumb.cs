@@ -76,11 +76,12 @@ namespace BookDriveEditorPro.ListFile
             String[] files = (String[])ofiles;
 
             // config list: the list, its image list and the events are changed on the UI thread
-            // only; this thread decodes the pages and makes their thumbnails.
+            // only; this thread decodes the pages and makes their thumbnails. The image list is
+            // emptied, so item i shows the thumbnail of this call's page i.
             int count_old = 0;
             Invoke((MethodInvoker)delegate
             {
-                imageListThumb.Dispose();
+                imageListThumb.Images.Clear();
                 this.LargeImageList = imageListThumb;
                 this.SmallImageList = imageListThumb;
                 this.StateImageList = imageListThumb;
