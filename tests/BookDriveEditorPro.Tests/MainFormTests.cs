@@ -145,6 +145,11 @@ namespace BookDriveEditorPro.Tests
             Assert.True(onUiThread);
             Assert.Equal(pages, form.Pages());
             Assert.Equal(new[] { "a.png", "b.png", "c.png" }, form.listThumb.Items.Cast<ListViewItem>().Select(i => i.Text));
+            // Pages opened again while a load runs: the later set replaces the earlier one whole.
+            form.listThumb.AddFile(pages);
+            form.listThumb.AddFile(new[] { pages[2], pages[0] });
+            while (complete < 3 && DateTime.Now < end.AddSeconds(20)) Application.DoEvents();
+            Assert.Equal(new[] { pages[2], pages[0] }, form.Pages());
         }
 
         [Fact]

@@ -25,6 +25,7 @@ namespace BookDriveEditorPro.ListFile
         private ListResize this_listResize;
         private ListProgress this_listProgress;
         private ListLoadComplete this_listLoadComplete;
+        private readonly object loadLock = new object();
 
         public ListViewThumb()
         {
@@ -72,72 +73,77 @@ namespace BookDriveEditorPro.ListFile
         #region Thumbnail Background
         private void thumbnailrun(object ofiles)
         {
-            // config image
-            String[] files = (String[])ofiles;
-
-            // config list: the list, its image list and the events are changed on the UI thread
-            // only; this thread decodes the pages and makes their thumbnails. The image list is
-            // emptied, so item i shows the thumbnail of this call's page i.
-            int count_old = 0;
-            Invoke((MethodInvoker)delegate
+            // One load at a time: pages opened again while a load runs wait for it, then replace
+            // its pages whole.
+            lock (loadLock)
             {
-                imageListThumb.Images.Clear();
-                this.LargeImageList = imageListThumb;
-                this.SmallImageList = imageListThumb;
-                this.StateImageList = imageListThumb;
-                this.Items.Clear();
-                // Items were just cleared, so this is 0 and item indexes line up with the counter i.
-                count_old = this.Items.Count;
-            });
+                // config image
+                String[] files = (String[])ofiles;
 
-            // capact thumb
-            int i = 0;
-            int count_new = files.Length;
-            foreach (string file in files)
-            {
-                // Null entries and paths that no longer exist are skipped without advancing i, so
-                // each item's image index still matches the thumbnail added for it.
-                if (file == null)
-                {
-                    continue;
-                }
-
-                FileInfo fl = new FileInfo(file);
-                if (!fl.Exists)
-                {
-                    continue;
-                }
-                // Thumbnails are produced at 80x100 to match the ImageSize set on imageListThumb.
-                IFilter cp = new ThumbGenarate(80, 100, InterpolationMethod.NearestNeighbor);
-                Bitmap bmOld = new Bitmap(fl.FullName);
-                Bitmap thumb = cp.Apply(bmOld);
+                // config list: the list, its image list and the events are changed on the UI thread
+                // only; this thread decodes the pages and makes their thumbnails. The image list is
+                // emptied, so item i shows the thumbnail of this call's page i.
+                int count_old = 0;
                 Invoke((MethodInvoker)delegate
                 {
-                    imageListThumb.Images.Add(thumb);
-
-                    // add to list
-                    this.Items.Add(
-                        fl.Name, i);
-                    // The full path goes in the second column, so callers can recover the source
-                    // file from a thumbnail item.
-                    this.Items[count_old + i].SubItems.Add(fl.FullName);
-
-                    // Resize
-                    this_listResize.Invoke(this, null);
-                    this.Refresh();
+                    imageListThumb.Images.Clear();
+                    this.LargeImageList = imageListThumb;
+                    this.SmallImageList = imageListThumb;
+                    this.StateImageList = imageListThumb;
+                    this.Items.Clear();
+                    // Items were just cleared, so this is 0 and item indexes line up with the counter i.
+                    count_old = this.Items.Count;
                 });
-                // The source bitmap is disposed once its thumbnail is in the image list.
-                bmOld.Dispose();
 
-                i++;
-                // Counts against all entries, including skipped ones, e.g. 3 added of 4 gives 75.
-                // If entries are skipped, the last report stays below 100.
-                int persent = (int)(((float)i / (float)count_new) * 100);
-                ProgressChangedEventArgs thisEvent = new ProgressChangedEventArgs(persent, (object)this);
-                Invoke(this_listProgress, this, thisEvent);
+                // capact thumb
+                int i = 0;
+                int count_new = files.Length;
+                foreach (string file in files)
+                {
+                    // Null entries and paths that no longer exist are skipped without advancing i, so
+                    // each item's image index still matches the thumbnail added for it.
+                    if (file == null)
+                    {
+                        continue;
+                    }
+
+                    FileInfo fl = new FileInfo(file);
+                    if (!fl.Exists)
+                    {
+                        continue;
+                    }
+                    // Thumbnails are produced at 80x100 to match the ImageSize set on imageListThumb.
+                    IFilter cp = new ThumbGenarate(80, 100, InterpolationMethod.NearestNeighbor);
+                    Bitmap bmOld = new Bitmap(fl.FullName);
+                    Bitmap thumb = cp.Apply(bmOld);
+                    Invoke((MethodInvoker)delegate
+                    {
+                        imageListThumb.Images.Add(thumb);
+
+                        // add to list
+                        this.Items.Add(
+                            fl.Name, i);
+                        // The full path goes in the second column, so callers can recover the source
+                        // file from a thumbnail item.
+                        this.Items[count_old + i].SubItems.Add(fl.FullName);
+
+                        // Resize
+                        this_listResize.Invoke(this, null);
+                        this.Refresh();
+                    });
+                    // The source bitmap is disposed once its thumbnail is in the image list.
+                    bmOld.Dispose();
+
+                    i++;
+                    // Counts against all entries, including skipped ones, e.g. 3 added of 4 gives 75.
+                    // If entries are skipped, the last report stays below 100.
+                    int persent = (int)(((float)i / (float)count_new) * 100);
+                    ProgressChangedEventArgs thisEvent = new ProgressChangedEventArgs(persent, (object)this);
+                    Invoke(this_listProgress, this, thisEvent);
+                }
+
+                Invoke(this_listLoadComplete, this, null);
             }
-
-            Invoke(this_listLoadComplete, this, null);
         }
         #endregion
 
