@@ -66,10 +66,13 @@ namespace BookDriveEditorPro.Tests
             profile(s.dProp);
             s.imgLeft = Page("left", 3);
             s.imgRight = Page("right", 0);
+            bool onUiThread = true;
+            ((ComboBox)F(s, "cmbProfile")).SelectedIndexChanged += delegate { onUiThread &= !s.InvokeRequired; };
             s.Show();
             DateTime end = DateTime.Now.AddSeconds(15);
             while ((!s.Enabled || ((BackgroundWorker)F(s, "bw")).IsBusy) && DateTime.Now < end) Application.DoEvents();
             Assert.True(s.Enabled, "Setting did not load");
+            Assert.True(onUiThread, "Setting loaded off the UI thread");
             return s;
         }
 
