@@ -34,8 +34,11 @@ namespace BookDriveEditorPro
         public void LoadConfig()
         {
             string path = Application.StartupPath + "\\ini";
-            // The ini folder and file name are prepended to filepath each time this runs.
-            filepath = path + "\\" + filepath;
+            // The ini folder is prepended to the file name on the first run only.
+            if (!filepath.StartsWith(path + "\\"))
+            {
+                filepath = path + "\\" + filepath;
+            }
             strconf = "";
             if (File.Exists(filepath))
             {
