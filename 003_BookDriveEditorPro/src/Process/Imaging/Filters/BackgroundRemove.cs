@@ -351,7 +351,7 @@ namespace Process.Imaging.Filters
                 this.Cursor = Cursors.WaitCursor;
                 System.Drawing.Bitmap sourceImage = (System.Drawing.Bitmap)picViewRight.Image;
                 System.Drawing.Bitmap resultImage = filter.Apply(sourceImage);
-                finalImg = resultImage;
+                finalImg2 = resultImage;
                 picViewRight.Image = resultImage;
             }
             catch (ArgumentException)
