@@ -403,12 +403,12 @@ namespace BookDriveEditorPro.Dialog
 					cmbProfile.SelectedIndex = (cmbProfile.SelectedIndex - 1);
 					SetProfile();
 					toolProfile.Text = saveAs;
-					toolProfile.Image = saveToolStripMenuItem.Image;
+					toolProfile.Image = saveAsToolStripMenuItem.Image;
 				}
 				else
 				{
 					toolProfile.Text = saveAs;
-					toolProfile.Image = saveToolStripMenuItem.Image;
+					toolProfile.Image = saveAsToolStripMenuItem.Image;
 				}
 
 			}
