@@ -254,13 +254,12 @@ namespace BookDriveEditorPro
                 if (str == "") str = "False";
                 if (str != "0") filProp.ImageFilter.Segmentation = Convert.ToBoolean(str);
 
-                // Unlike the flags above, an empty value is not mapped to False here.
-                // Convert.ToBoolean("") throws, so an empty Background or Resize entry stops the
-                // load, and Resize and every later field are left unset.
                 str = getvalue(strini, sesFilter, "Background");
+                if (str == "") str = "False";
                 if (str != "0") filProp.ImageFilter.Background = Convert.ToBoolean(str);
 
                 str = getvalue(strini, sesFilter, "Resize");
+                if (str == "") str = "False";
                 if (str != "0") filProp.ImageFilter.Resize = Convert.ToBoolean(str);
 
 
