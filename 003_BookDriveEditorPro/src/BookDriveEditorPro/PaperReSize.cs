@@ -39,7 +39,7 @@ namespace BookDriveEditorPro
             p[6,2] = "356";
             p[7,0] = "Letter (8.5 x 11 in.)";
             p[7,1] = "216";
-            p[7,2] = "280";
+            p[7,2] = "279";
             // The last row has empty sizes, so Convert.ToInt32 on them would throw. It must stay
             // at the last index if code picks it by position.
             p[8,0] = "Custom";
