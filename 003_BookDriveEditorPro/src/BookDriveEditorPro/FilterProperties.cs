@@ -191,9 +191,9 @@ namespace BookDriveEditorPro
         }
         /// <summary>
         /// Parses every field from strini in a fixed order inside one try block. The first key that
-        /// is missing or malformed throws, and the catch swallows it, so every field after that
-        /// point keeps its earlier value (the default zero or null, or the value from a previous
-        /// load).
+        /// is missing or malformed throws, and the catch tells the user, since every field after
+        /// that point keeps its earlier value (the default zero or null, or the value from a
+        /// previous load).
         /// </summary>
         public void readSetting()
         {
@@ -340,8 +340,9 @@ namespace BookDriveEditorPro
                 filProp.ResizeHeight = Convert.ToInt32(getvalue(strini, sesParam, "ResizeHeight"));
                 filProp.Unit = Convert.ToInt32(getvalue(strini, sesParam, "Unit"));
             }
-            catch
+            catch (Exception ex)
             {
+                System.Windows.Forms.MessageBox.Show("This profile could not be read completely! " + ex.Message, "Profile not read.", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
             }
 
         }
