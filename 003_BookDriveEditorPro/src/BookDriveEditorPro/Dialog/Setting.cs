@@ -194,8 +194,8 @@ namespace BookDriveEditorPro.Dialog
 
         /// <summary>
         /// Copies every value from dProp into the controls. Any exception, such as a stored number
-        /// outside a NumericUpDown's Minimum..Maximum, stops the remaining assignments with no
-        /// message.
+        /// outside a NumericUpDown's Minimum..Maximum, stops the remaining assignments and is shown
+        /// to the user.
         /// </summary>
         private void setValue()
         {
@@ -301,8 +301,9 @@ namespace BookDriveEditorPro.Dialog
                 // restored mode even if SelectedIndex did not change.
                 cmbThreshold_SelectedIndexChanged(null, null);
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show("Some settings of this profile could not be shown! " + ex.Message, "Profile not shown.", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
 
