@@ -208,10 +208,13 @@ namespace BookDriveEditorPro.Tests
                 p.filProp.CropLeftBorder = new FilterProperties.cropBorder { Width = 200, Height = 250 };
                 p.filProp.CropRightBorder = new FilterProperties.cropBorder { Width = 300, Height = 400 };
             });
-            Form pv = Run(s, "btnPreview_Click", f => { });
-            Assert.Equal(new Size(200, 250), ((PictureBox)F(pv, "picLeft")).Image.Size);
-            Assert.Equal(new Size(300, 400), ((PictureBox)F(pv, "picRight")).Image.Size);
-            Assert.Equal("Croping..", ((Label)F(pv, "lblRight")).Text);
+            // Read while shown: the preview is disposed once closed.
+            Run(s, "btnPreview_Click", pv =>
+            {
+                Assert.Equal(new Size(200, 250), ((PictureBox)F(pv, "picLeft")).Image.Size);
+                Assert.Equal(new Size(300, 400), ((PictureBox)F(pv, "picRight")).Image.Size);
+                Assert.Equal("Croping..", ((Label)F(pv, "lblRight")).Text);
+            });
         }
     }
 }

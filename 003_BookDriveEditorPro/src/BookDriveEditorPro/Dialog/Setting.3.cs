@@ -170,6 +170,7 @@ namespace BookDriveEditorPro.Dialog
 				pv.imgRight = this.imgRight;
 			}
 			pv.ShowDialog();
+			pv.Dispose();
 		}
 
 		private void numCropLW_Scroll(object sender, System.Windows.Forms.ScrollEventArgs e)
