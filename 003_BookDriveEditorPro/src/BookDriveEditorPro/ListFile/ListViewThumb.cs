@@ -26,6 +26,7 @@ namespace BookDriveEditorPro.ListFile
         private ListProgress this_listProgress;
         private ListLoadComplete this_listLoadComplete;
         private readonly object loadLock = new object();
+        private readonly System.Collections.Concurrent.ConcurrentQueue<String[]> loadQueue = new System.Collections.Concurrent.ConcurrentQueue<String[]>();
 
         public ListViewThumb()
         {
@@ -66,6 +67,7 @@ namespace BookDriveEditorPro.ListFile
             Thread tr = new Thread(tst);
             // As a background thread it does not keep the process alive once the main form closes.
             tr.IsBackground = true;
+            loadQueue.Enqueue(files);
             tr.Start((object)files);
         }
         #endregion
@@ -74,11 +76,13 @@ namespace BookDriveEditorPro.ListFile
         private void thumbnailrun(object ofiles)
         {
             // One load at a time: pages opened again while a load runs wait for it, then replace
-            // its pages whole.
+            // its pages whole. Whichever thread gets the lock takes the oldest waiting set, so the
+            // sets are loaded in the order they were opened.
             lock (loadLock)
             {
                 // config image
-                String[] files = (String[])ofiles;
+                String[] files;
+                loadQueue.TryDequeue(out files);
 
                 // config list: the list, its image list and the events are changed on the UI thread
                 // only; this thread decodes the pages and makes their thumbnails. The image list is
