@@ -103,7 +103,7 @@ namespace Process.Math
 			min = imax;
 
             maxValues = 0;
-            int minLevelVal = 0;
+            int peakCount = 0;
 			for ( i = 0; i < imax; i++ )
 			{
 				if ( values[i] != 0 )
@@ -115,14 +115,14 @@ namespace Process.Math
                 if (values[i] < minValues) minValues = values[i];
 
 
-                // Above the median, this tracks the level holding the highest count. minLevelVal
-                // ends as that peak count, and the percentile pass below uses it.
-                if (values[i] > minLevelVal && i > median)
+                // Above the median, this tracks the level holding the highest count. peakCount
+                // ends as that count, and the percentile pass below uses it.
+                if (values[i] > peakCount && i > median)
                 {
-                    minLevelVal = values[i];
+                    peakCount = values[i];
                     maxLevel = i;
                 }
-                if (values[i] < minLevelVal && i < median)
+                if (values[i] < peakCount && i < median)
                 {
                     minLevel = i;
                 }
@@ -136,7 +136,7 @@ namespace Process.Math
                 // over 1% bound the percentile range. For a peak of 5000, a count of 60 (1.2%)
                 // qualifies and a count of 40 (0.8%) does not. A zero peak gives float infinity or
                 // NaN here, not an exception.
-                float percent = values[i] / (float)minLevelVal * 100;
+                float percent = values[i] / (float)peakCount * 100;
                 if (percent > 1)
                 {
                     if (i > percentileMax) percentileMax = i;
