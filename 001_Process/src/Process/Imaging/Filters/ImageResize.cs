@@ -11,7 +11,7 @@ namespace Process.Imaging.Filters
     /// </summary>
     public class ImageResize : IFilter
     {
-        #region propeties
+        #region properties
         private int newWidth;
         public int NewWidth
         {
@@ -140,7 +140,7 @@ namespace Process.Imaging.Filters
             int pixelSize = fmt == PixelFormat.Format8bppIndexed ? 1 : 3;
             // Source rows are addressed by stride rather than width * pixelSize, because the
             // stride includes row padding.
-            int offset = srcData.Stride;
+            int srcStride = srcData.Stride;
             // dst walks the destination byte by byte, so each row must skip the stride padding.
             // For example, 10 pixels at 3 bytes is 30 bytes, the stride rounds up to 32, and 2
             // bytes are skipped per row.
@@ -148,8 +148,8 @@ namespace Process.Imaging.Filters
 
             // Source pixels per output pixel on each axis. These are above 1 when shrinking; for
             // example, 300 to 100 gives 3.0.
-            float ratio1 = (float)width / newWidth;
-            float ratio2 = (float)height / newHeight;
+            float xRatio = (float)width / newWidth;
+            float yRatio = (float)height / newHeight;
 
             // do the processing job
             unsafe
@@ -165,34 +165,34 @@ namespace Process.Imaging.Filters
                         if (newHeight < height && newWidth < width)
                         {
                             // scaleX == srcData.Width / destData.Width
-                            int scaleX = (int)ratio1;
+                            int scaleX = (int)xRatio;
                             // scaleY == srcData.Height / destData.Height
-                            int scaleY = (int)ratio2;
+                            int scaleY = (int)yRatio;
                             for (int y = 0; y < newHeight; y++)
                             {
                                 for (int x = 0; x < newWidth; x++)
                                 {
 
                                     double[] average = new double[pixelSize];
-                                    float medianCount = 0;
+                                    float sampleCount = 0;
                                     for (int j = 0; j < scaleY; j++)
                                     {
                                         for (int i = 0; i < scaleX; i++)
                                         {
-                                            int new_x = (int)(x * ratio1 + i);
-                                            int new_y = (int)(y * ratio2 + j);
-                                            ulong old_index = (ulong)(new_x * pixelSize + new_y * offset);
+                                            int new_x = (int)(x * xRatio + i);
+                                            int new_y = (int)(y * yRatio + j);
+                                            ulong old_index = (ulong)(new_x * pixelSize + new_y * srcStride);
                                             for (int k = 0; k < pixelSize; k++)
                                             {
                                                 average[k] += src[old_index + (ulong)k];
                                             }
-                                            ++medianCount;
+                                            ++sampleCount;
                                         }
                                     }
                                     for (int k = 0; k < pixelSize; k++)
                                     {
                                         // The block average is truncated by the byte cast.
-                                        dst[k] = (byte)(average[k] / medianCount);
+                                        dst[k] = (byte)(average[k] / sampleCount);
                                     }
                                     dst += pixelSize;
 
@@ -207,11 +207,11 @@ namespace Process.Imaging.Filters
                         {
                             for (int j = 0; j < newHeight; j++)
                             {
-                                int new_y = (int)(j * ratio2);
+                                int new_y = (int)(j * yRatio);
                                 for (int i = 0; i < newWidth; i++)
                                 {
-                                    int new_x = (int)(i * ratio1);
-                                    byte* src2 = src + new_y * offset + new_x * pixelSize;
+                                    int new_x = (int)(i * xRatio);
+                                    byte* src2 = src + new_y * srcStride + new_x * pixelSize;
                                     for (int k = 0; k < pixelSize; k++)
                                     {
                                         *dst = *src2;
@@ -240,11 +240,11 @@ namespace Process.Imaging.Filters
                                         double[] average = new double[pixelSize];
                                         float weight = 0;
                                         // yy counts the source rows touched by the span from y *
-                                        // ratio2 to (y + 1) * ratio2, plus one so the partial row
-                                        // at its end is visited. With ratio2 = 2.5 and y = 1 the
+                                        // yRatio to (y + 1) * yRatio, plus one so the partial row
+                                        // at its end is visited. With yRatio = 2.5 and y = 1 the
                                         // span is 2.5 to 5.0, so yy = 5 - 2 + 1 = 4, and rows 2,
                                         // 3, 4 and 5 get weights 0.5, 1, 1 and 0, summing to 2.5.
-                                        int yy = (int)((y + 1) * ratio2) - (int)(y * ratio2) + 1;
+                                        int yy = (int)((y + 1) * yRatio) - (int)(y * yRatio) + 1;
                                         for (int j = 0; j < yy; j++)
                                         {
                                             // The last row takes the fractional part of the span
@@ -254,44 +254,44 @@ namespace Process.Imaging.Filters
                                             // between take 1.
                                             if (j == yy - 1)
                                             {
-                                                double t1 = (y + 1) * ratio2;
+                                                double t1 = (y + 1) * yRatio;
                                                 coeff2 = (float)(t1 - Math.Floor(t1));
                                             }
                                             else if (j == 0 && y != 0)
                                             {
-                                                double t1 = (y) * ratio2;
+                                                double t1 = (y) * yRatio;
                                                 coeff2 = (float)(Math.Floor(t1) + 1 - t1);
                                             }
                                             else
                                             {
                                                 coeff2 = 1;
                                             }
-                                            int xx = (int)((x + 1) * ratio1) - (int)(x * ratio1) + 1;
+                                            int xx = (int)((x + 1) * xRatio) - (int)(x * xRatio) + 1;
                                             for (int i = 0; i < xx; i++)
                                             {
                                                 if (i == xx - 1)
                                                 {
-                                                    double t1 = (x + 1) * ratio1;
+                                                    double t1 = (x + 1) * xRatio;
                                                     coeff1 = (float)(t1 - Math.Floor(t1));
                                                 }
                                                 else if (i == 0 && x != 0)
                                                 {
-                                                    double t1 = (x) * ratio1;
+                                                    double t1 = (x) * xRatio;
                                                     coeff1 = (float)(Math.Floor(t1) + 1 - t1);
                                                 }
                                                 else
                                                 {
                                                     coeff1 = 1;
                                                 }
-                                                int new_x = (int)(x * ratio1 + i);
-                                                int new_y = (int)(y * ratio2 + j);
+                                                int new_x = (int)(x * xRatio + i);
+                                                int new_y = (int)(y * yRatio + j);
                                                 // The final partial row or column can lie one past
                                                 // the source edge. It is skipped, and weight only
                                                 // adds coefficients that were actually applied, so
                                                 // the average below stays normalised.
                                                 if (new_x >= 0 && new_x < width && new_y >= 0 && new_y < height)
                                                 {
-                                                    ulong old_index =(ulong)(new_x * pixelSize + new_y * offset);
+                                                    ulong old_index =(ulong)(new_x * pixelSize + new_y * srcStride);
                                                     for (int k = 0; k < pixelSize; k++)
                                                     {
                                                         average[k] += src[old_index + (ulong)k] * coeff1 * coeff2;
@@ -327,26 +327,26 @@ namespace Process.Imaging.Filters
                             for (int y = 0; y < newHeight; y++)
                             {
                                 // y coordinates
-                                float fy = y * ratio2;
+                                float fy = y * yRatio;
                                 int oy = (int)fy;
                                 // At the last row or column the neighbour is clamped to itself so
                                 // the pointers stay inside the bitmap. oy and ox never exceed the
-                                // maximum, because y * ratio2 stays below height and x * ratio1
+                                // maximum, because y * yRatio stays below height and x * xRatio
                                 // stays below width.
                                 int oy2 = (oy == yMax) ? oy : oy + 1;
-                                float dy = fy - (float)oy;
+                                float dy = fy - oy;
                                 float dy1 = 1.0f - dy;
 
-                                byte* src1 = src + oy * offset;
-                                byte* src2 = src + oy2 * offset;
+                                byte* src1 = src + oy * srcStride;
+                                byte* src2 = src + oy2 * srcStride;
 
                                 for (int x = 0; x < newWidth; x++)
                                 {
                                     // X coordinates
-                                    float fx = x * ratio1;
+                                    float fx = x * xRatio;
                                     int ox = (int)fx;
                                     int ox2 = (ox == xMax) ? ox : ox + 1;
-                                    float dx = fx - (float)ox;
+                                    float dx = fx - ox;
                                     float dx1 = 1 - dx;
 
                                     byte* p1 = src1 + ox * pixelSize;
@@ -383,14 +383,14 @@ namespace Process.Imaging.Filters
                             {
                                 // y coordinates
 
-                                float fy = y * ratio2 - 0.5f;
+                                float fy = y * yRatio - 0.5f;
                                 int yInt = (int)fy;
                                 float yFractions = fy - yInt;
 
                                 for (int x = 0; x < newWidth; x++)
                                 {
                                     // x coordinates
-                                    float fx = x * ratio1 - 0.5f;
+                                    float fx = x * xRatio - 0.5f;
                                     int xInt = (int)fx;
                                     float xFractions = fx - xInt;
 
@@ -412,7 +412,7 @@ namespace Process.Imaging.Filters
                                             int p = xInt + m;
                                             if (p < 0) p = 0;
                                             if (p > xMax2) p = xMax2;
-                                            result += k * src[g * offset + p];
+                                            result += k * src[g * srcStride + p];
                                         }
                                     }
 
@@ -429,14 +429,14 @@ namespace Process.Imaging.Filters
                             {
                                 // y coordinates
                                  
-                                float fy = y * ratio2 - 0.5f;
+                                float fy = y * yRatio - 0.5f;
                                 int yInt = (int)fy;
                                 float yFractions = fy - yInt;
 
                                 for (int x = 0; x < newWidth; x++)
                                 {
                                     // x coordinates
-                                    float fx = x * ratio1 - 0.5f;
+                                    float fx = x * xRatio - 0.5f;
                                     int xInt = (int)fx;
                                     float xFractions = fx - xInt;
 
@@ -460,7 +460,7 @@ namespace Process.Imaging.Filters
                                             int xx = xInt + m;
                                             if (xx < 0) xx = 0;
                                             if (xx > xMax2) xx = xMax2;
-                                            byte* ptr = src + (yy * offset + xx * 3);
+                                            byte* ptr = src + (yy * srcStride + xx * 3);
 
                                             // do the sum|r, g, b|
                                             r += k * ptr[2];
