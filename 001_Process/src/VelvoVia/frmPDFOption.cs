@@ -24,8 +24,7 @@ namespace VelvoVia
             setPDFOptimizeValue();
             setTIFFOptimizeValue();
         }
-        System.IO.DirectoryInfo d;
-        System.IO.FileSystemInfo[] f;
+        System.IO.DirectoryInfo startupDir;
 
         System.Xml.XmlNodeList nodeList;
         /// <summary>
@@ -35,21 +34,20 @@ namespace VelvoVia
         private void getXMLOptimizer()
         {
             string xmlInfo = "MD-Setting.XML";
-            d = new System.IO.DirectoryInfo(System.Windows.Forms.Application.StartupPath);
-            f = d.GetFiles();
-            string tsv = d.FullName.ToString().Trim() + "\\" + xmlInfo;
+            startupDir = new System.IO.DirectoryInfo(System.Windows.Forms.Application.StartupPath);
+            string xmlPath = startupDir.FullName.Trim() + "\\" + xmlInfo;
             doc = new System.Xml.XmlDocument();
             // Stops the document from fetching any external DTD or entity while loading.
             doc.XmlResolver = null;
-            doc.Load(tsv);
+            doc.Load(xmlPath);
             // A missing section leaves nodeList[0] null and throws. Non-numeric text throws
             // FormatException, and numbers outside the short range throw OverflowException.
             nodeList = doc.SelectNodes("/Optimizer/PdfColorImage");
             GlobalVar.PdfOpz.color.downsampling = (MultiDocManType.Downsample)Convert.ToInt16(nodeList[0].ChildNodes.Item(0).InnerText);
             // Values outside 1–600 load here but throw later, when they are assigned to a
             // NumericUpDown.
-            GlobalVar.PdfOpz.color.ppiReduce = Convert.ToInt16(nodeList[0].ChildNodes.Item(1).InnerText.ToString());
-            GlobalVar.PdfOpz.color.ppiAbove = Convert.ToInt16(nodeList[0].ChildNodes.Item(2).InnerText.ToString());
+            GlobalVar.PdfOpz.color.ppiReduce = Convert.ToInt16(nodeList[0].ChildNodes.Item(1).InnerText);
+            GlobalVar.PdfOpz.color.ppiAbove = Convert.ToInt16(nodeList[0].ChildNodes.Item(2).InnerText);
             GlobalVar.PdfOpz.color.colorCompress = (MultiDocManType.PdfColorCompress)Convert.ToInt16(nodeList[0].ChildNodes.Item(3).InnerText);
             // The stored number (40, 60, 80 or 100) is cast to Quality and later selected by name.
             // Quality therefore needs members at those numbers whose names match the combo items.
@@ -57,57 +55,57 @@ namespace VelvoVia
 
             nodeList = doc.SelectNodes("/Optimizer/PdfGrayscale");
             GlobalVar.PdfOpz.grayscale.downsampling = (MultiDocManType.Downsample)Convert.ToInt16(nodeList[0].ChildNodes.Item(0).InnerText);
-            GlobalVar.PdfOpz.grayscale.ppiReduce = Convert.ToInt16(nodeList[0].ChildNodes.Item(1).InnerText.ToString());
-            GlobalVar.PdfOpz.grayscale.ppiAbove = Convert.ToInt16(nodeList[0].ChildNodes.Item(2).InnerText.ToString());
+            GlobalVar.PdfOpz.grayscale.ppiReduce = Convert.ToInt16(nodeList[0].ChildNodes.Item(1).InnerText);
+            GlobalVar.PdfOpz.grayscale.ppiAbove = Convert.ToInt16(nodeList[0].ChildNodes.Item(2).InnerText);
             GlobalVar.PdfOpz.grayscale.grayscaleCompress = (MultiDocManType.PdfGrayscaleCompress)Convert.ToInt16(nodeList[0].ChildNodes.Item(3).InnerText);
             GlobalVar.PdfOpz.grayscale.quality = (MultiDocManType.Quality)Convert.ToInt16(nodeList[0].ChildNodes.Item(4).InnerText);
 
             nodeList = doc.SelectNodes("/Optimizer/PdfMonochrome");
             GlobalVar.PdfOpz.monochrome.downsampling = (MultiDocManType.Downsample)Convert.ToInt16(nodeList[0].ChildNodes.Item(0).InnerText);
-            GlobalVar.PdfOpz.monochrome.ppiReduce = Convert.ToInt16(nodeList[0].ChildNodes.Item(1).InnerText.ToString());
-            GlobalVar.PdfOpz.monochrome.ppiAbove = Convert.ToInt16(nodeList[0].ChildNodes.Item(2).InnerText.ToString());
+            GlobalVar.PdfOpz.monochrome.ppiReduce = Convert.ToInt16(nodeList[0].ChildNodes.Item(1).InnerText);
+            GlobalVar.PdfOpz.monochrome.ppiAbove = Convert.ToInt16(nodeList[0].ChildNodes.Item(2).InnerText);
             GlobalVar.PdfOpz.monochrome.monochromeCompress = (MultiDocManType.PdfMonochromeCompress)Convert.ToInt16(nodeList[0].ChildNodes.Item(3).InnerText);
 
 
             nodeList = doc.SelectNodes("/Optimizer/TiffColorImage");
             GlobalVar.TiffOpz.color.downsampling = (MultiDocManType.Downsample)Convert.ToInt16(nodeList[0].ChildNodes.Item(0).InnerText);
-            GlobalVar.TiffOpz.color.ppiReduce = Convert.ToInt16(nodeList[0].ChildNodes.Item(1).InnerText.ToString());
-            GlobalVar.TiffOpz.color.ppiAbove = Convert.ToInt16(nodeList[0].ChildNodes.Item(2).InnerText.ToString());
+            GlobalVar.TiffOpz.color.ppiReduce = Convert.ToInt16(nodeList[0].ChildNodes.Item(1).InnerText);
+            GlobalVar.TiffOpz.color.ppiAbove = Convert.ToInt16(nodeList[0].ChildNodes.Item(2).InnerText);
             GlobalVar.TiffOpz.color.colorCompress = (MultiDocManType.TiffColorCompress)Convert.ToInt16(nodeList[0].ChildNodes.Item(3).InnerText);
 
             nodeList = doc.SelectNodes("/Optimizer/TiffGrayscale");
             GlobalVar.TiffOpz.grayscale.downsampling = (MultiDocManType.Downsample)Convert.ToInt16(nodeList[0].ChildNodes.Item(0).InnerText);
-            GlobalVar.TiffOpz.grayscale.ppiReduce = Convert.ToInt16(nodeList[0].ChildNodes.Item(1).InnerText.ToString());
-            GlobalVar.TiffOpz.grayscale.ppiAbove = Convert.ToInt16(nodeList[0].ChildNodes.Item(2).InnerText.ToString());
+            GlobalVar.TiffOpz.grayscale.ppiReduce = Convert.ToInt16(nodeList[0].ChildNodes.Item(1).InnerText);
+            GlobalVar.TiffOpz.grayscale.ppiAbove = Convert.ToInt16(nodeList[0].ChildNodes.Item(2).InnerText);
             GlobalVar.TiffOpz.grayscale.grayscaleCompress = (MultiDocManType.TiffGrayscaleCompress)Convert.ToInt16(nodeList[0].ChildNodes.Item(3).InnerText);
 
             nodeList = doc.SelectNodes("/Optimizer/TiffMonochrome");
             GlobalVar.TiffOpz.monochrome.downsampling = (MultiDocManType.Downsample)Convert.ToInt16(nodeList[0].ChildNodes.Item(0).InnerText);
-            GlobalVar.TiffOpz.monochrome.ppiReduce = Convert.ToInt16(nodeList[0].ChildNodes.Item(1).InnerText.ToString());
-            GlobalVar.TiffOpz.monochrome.ppiAbove = Convert.ToInt16(nodeList[0].ChildNodes.Item(2).InnerText.ToString());
+            GlobalVar.TiffOpz.monochrome.ppiReduce = Convert.ToInt16(nodeList[0].ChildNodes.Item(1).InnerText);
+            GlobalVar.TiffOpz.monochrome.ppiAbove = Convert.ToInt16(nodeList[0].ChildNodes.Item(2).InnerText);
             GlobalVar.TiffOpz.monochrome.monochromeCompress = (MultiDocManType.TiffMonochromeCompress)Convert.ToInt16(nodeList[0].ChildNodes.Item(3).InnerText);
         }
 
         XmlDocument doc = new XmlDocument();
         /// <summary>
-        /// Writes nothing if no item is selected or the text is not one of the four names. The next
-        /// load then finds no fifth child and throws.
+        /// Writes nothing if the text is not one of the four names (and throws if no item is
+        /// selected). The next load then finds no fifth child and throws.
         /// </summary>
         private void setQty(ComboBox cboQty, XmlTextWriter xmlTextWriter)
         {
             switch (cboQty.SelectedItem.ToString())
             {
                 case "Low":
-                    xmlTextWriter.WriteElementString("Quality", Convert.ToString(40));
+                    xmlTextWriter.WriteElementString("Quality", Convert.ToString((int)MultiDocManType.Quality.Low));
                     break;
                 case "Medium":
-                    xmlTextWriter.WriteElementString("Quality", Convert.ToString(60));
+                    xmlTextWriter.WriteElementString("Quality", Convert.ToString((int)MultiDocManType.Quality.Medium));
                     break;
                 case "High":
-                    xmlTextWriter.WriteElementString("Quality", Convert.ToString(80));
+                    xmlTextWriter.WriteElementString("Quality", Convert.ToString((int)MultiDocManType.Quality.High));
                     break;
                 case "Maximum":
-                    xmlTextWriter.WriteElementString("Quality", Convert.ToString(100));
+                    xmlTextWriter.WriteElementString("Quality", Convert.ToString((int)MultiDocManType.Quality.Maximum));
                     break;
             }
         }
