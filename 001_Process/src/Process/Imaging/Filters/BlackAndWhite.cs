@@ -73,29 +73,29 @@ namespace Process.Imaging.Filters
             int iHeight = imgData.Height;
 		    
 
-			int maxY = y - yt;
-			int maxX = x - xt;
+			int startY = y - yt;
+			int startX = x - xt;
             
-			if (maxX < 0)
-				maxX = 0;
+			if (startX < 0)
+				startX = 0;
 
-			if (maxY < 0)
-				maxY = 0;
+			if (startY < 0)
+				startY = 0;
 
 			// Keeps the LocalSize square inside the image. This relies on width and height being
 			// at least LocalSize, otherwise the start goes negative.
-			if ((maxX + xt) > (iWidth - LocalSize))
-				maxX = iWidth - LocalSize;
+			if ((startX + xt) > (iWidth - LocalSize))
+				startX = iWidth - LocalSize;
 
-			if ((maxY + yt) > (iHeight - LocalSize))
-				maxY = iHeight - LocalSize;
+			if ((startY + yt) > (iHeight - LocalSize))
+				startY = iHeight - LocalSize;
 
 			int[] curHist = new int[256];
 		
             byte* img = (byte*)imgData.Scan0.ToPointer();
-			for (int j = maxY; j < (maxY + LocalSize); j++) 
+			for (int j = startY; j < (startY + LocalSize); j++) 
 			{
-				for (int i = maxX; i < (maxX + LocalSize); i++) 
+				for (int i = startX; i < (startX + LocalSize); i++) 
 				{
 					// Assumes one byte per pixel, as in the 8bpp case.
 					int v = j * imgData.Stride + i;
@@ -169,10 +169,10 @@ namespace Process.Imaging.Filters
 
 			if( srcImg.PixelFormat == PixelFormat.Format8bppIndexed ) 
 			{
-				int srcOfffset = srcImgData.Stride - width;
+				int srcOffset = srcImgData.Stride - width;
                 // Row padding of the output. With width 64 and stride 8, this is 0, so advancing
                 // at x = 0 of the next row moves from byte 7 to byte 8.
-                int dstOfffset = (int)(BWImgData.Stride - width * 0.125);
+                int dstOffset = (int)(BWImgData.Stride - width * 0.125);
 
 				byte* srcImgPix, BWImgPix;
 				srcImgPix = (byte*)srcImgData.Scan0.ToPointer();
@@ -213,8 +213,8 @@ namespace Process.Imaging.Filters
 						srcImgPix++;
 						
 					}
-					srcImgPix += srcOfffset;
-					BWImgPix += dstOfffset;
+					srcImgPix += srcOffset;
+					BWImgPix += dstOffset;
 				}
 			}
 
