@@ -38,8 +38,8 @@ namespace ProcessExample
                 case "pdf":
                 {
                     // The constructor runs its fixed sample (sample.jpg, D:\imagesource) first: only where the folder holds them.
-                    SelroNix.PDFGenerator pdf = System.IO.File.Exists("sample.jpg") ? new SelroNix.PDFGenerator()
-                        : (SelroNix.PDFGenerator)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(SelroNix.PDFGenerator));
+                    sharpPDF.PDFGenerator pdf = System.IO.File.Exists("sample.jpg") ? new sharpPDF.PDFGenerator()
+                        : (sharpPDF.PDFGenerator)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(sharpPDF.PDFGenerator));
                     string[] images = new string[args.Length - 2];
                     Array.Copy(args, 2, images, 0, images.Length);
                     pdf.JoinPDFStretchA4(images, args[1], "ProcessExample", Environment.UserName);

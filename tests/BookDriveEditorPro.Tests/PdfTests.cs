@@ -6,7 +6,7 @@ using System.IO.Compression;
 using System.Runtime.Serialization;
 using System.Text;
 using System.Text.RegularExpressions;
-using SelroNix;
+using sharpPDF;
 using Xunit;
 
 namespace BookDriveEditorPro.Tests

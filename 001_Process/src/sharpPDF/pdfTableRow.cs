@@ -1,8 +1,8 @@
 using System;
 using System.Collections;
-using SelroNix.Exceptions;
+using sharpPDF.Exceptions;
 
-namespace SelroNix
+namespace sharpPDF
 {
 	/// <summary>
 	/// Summary description for pdfTableRow.

@@ -1,7 +1,7 @@
 using System;
-using SelroNix;
+using sharpPDF;
 
-namespace SelroNix.Exceptions
+namespace sharpPDF.Exceptions
 {
     /// <summary>
     /// Only constructor: the message and inner exception are both passed on to Exception.

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Text;
 
-namespace SelroNix
+namespace sharpPDF
 {
     /// <summary>
     /// A PDF document: pages added in order, written out by createPDF.

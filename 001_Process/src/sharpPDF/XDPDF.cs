@@ -1,4 +1,4 @@
-namespace SelroNix {
+namespace sharpPDF {
     /// <summary>
     /// Row style for a PDF table. Colours are kept as pdfColor but are exposed only as their enum
     /// values.

@@ -1,4 +1,4 @@
-namespace SelroNix.Exceptions
+namespace sharpPDF.Exceptions
 {
     /// <summary>
     /// An object given as a table column that is not a pdfTableColumn.

@@ -1,6 +1,6 @@
-using SelroNix;
+using sharpPDF;
 
-namespace SelroNix
+namespace sharpPDF
 {
     public class PDFGenerator
     {

@@ -7,7 +7,7 @@ using System.IO.Compression;
 using System.Runtime.InteropServices;
 using System.Text;
 
-namespace SelroNix
+namespace sharpPDF
 {
     /// <summary>
     /// One page of a pdfDocument, sized in points, with the images drawn on it.

@@ -1,4 +1,4 @@
-namespace SelroNix {
+namespace sharpPDF {
     namespace Enumerators
     {
         public enum predefinedFont

@@ -1,4 +1,4 @@
-namespace SelroNix.Exceptions
+namespace sharpPDF.Exceptions
 {
     /// <summary>
     /// A table column index outside the row.

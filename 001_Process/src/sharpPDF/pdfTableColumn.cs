@@ -1,4 +1,4 @@
-namespace SelroNix
+namespace sharpPDF
 {
     /// <summary>
     /// One column of a table row: its text, alignment and size.

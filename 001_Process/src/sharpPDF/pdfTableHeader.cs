@@ -1,7 +1,7 @@
 using System;
-using SelroNix.Exceptions;
+using sharpPDF.Exceptions;
 
-namespace SelroNix
+namespace sharpPDF
 {
 	/// <summary>
     /// Summary description for pdfTableHeader.
@@ -27,7 +27,7 @@ namespace SelroNix
         {
             // Accepted columns go into the _cols list inherited from pdfTableRow, so they set the
             // layout of rows later built from this header.
-            if(Type.GetType("SelroNix.pdfTableColumn").IsInstanceOfType(newColumn))
+            if(Type.GetType("sharpPDF.pdfTableColumn").IsInstanceOfType(newColumn))
             {
                 _cols.Add(newColumn);
             }

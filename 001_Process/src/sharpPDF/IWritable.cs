@@ -1,4 +1,4 @@
-namespace SelroNix
+namespace sharpPDF
 {
     /// <summary>
     /// A part of a document that gives its own text.
