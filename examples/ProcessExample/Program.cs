@@ -6,7 +6,7 @@ using Process.Imaging.Filters;
 
 namespace ProcessExample
 {
-    // Does the caller's part for the library jobs of 001_Process and 002_ProcessImagingFilters.
+    // Runs the filters, page analysis, PDF joining and PDF/TIFF options dialog of 001_Process and 002_ProcessImagingFilters.
     static class Program
     {
         [STAThread]
