@@ -1218,36 +1218,36 @@ namespace VelvoVia
         private void setPDFOptimizeValue()
         {
             cboPCDwn.SelectedIndex = (short)GlobalVar.PdfOpz.color.downsampling;
-            numPCPPIR.Value = (decimal)GlobalVar.PdfOpz.color.ppiReduce;
-            numPCPPIA.Value = (decimal)GlobalVar.PdfOpz.color.ppiAbove;
+            numPCPPIR.Value = GlobalVar.PdfOpz.color.ppiReduce;
+            numPCPPIA.Value = GlobalVar.PdfOpz.color.ppiAbove;
             cboPCCps.SelectedIndex = (short)GlobalVar.PdfOpz.color.colorCompress;
             cboPCQty.SelectedItem = GlobalVar.PdfOpz.color.quality.ToString();
             cboPGDwn.SelectedIndex = (short)GlobalVar.PdfOpz.grayscale.downsampling;
-            numPGPPIR.Value = (decimal)GlobalVar.PdfOpz.grayscale.ppiReduce;
-            numPGPPIA.Value = (decimal)GlobalVar.PdfOpz.grayscale.ppiAbove;
+            numPGPPIR.Value = GlobalVar.PdfOpz.grayscale.ppiReduce;
+            numPGPPIA.Value = GlobalVar.PdfOpz.grayscale.ppiAbove;
             cboPGCps.SelectedIndex = (short)GlobalVar.PdfOpz.grayscale.grayscaleCompress;
             cboPGQty.SelectedItem = GlobalVar.PdfOpz.grayscale.quality.ToString();
             cboPMDwn.SelectedIndex = (short)GlobalVar.PdfOpz.monochrome.downsampling;
-            numPMPPIR.Value = (decimal)GlobalVar.PdfOpz.monochrome.ppiReduce;
-            numPMPPIA.Value = (decimal)GlobalVar.PdfOpz.monochrome.ppiAbove;
+            numPMPPIR.Value = GlobalVar.PdfOpz.monochrome.ppiReduce;
+            numPMPPIA.Value = GlobalVar.PdfOpz.monochrome.ppiAbove;
             cboPMCps.SelectedIndex = (short)GlobalVar.PdfOpz.monochrome.monochromeCompress;
         }
 
         private void setTIFFOptimizeValue()
         {
             cboTCDwn.SelectedIndex = (short)GlobalVar.TiffOpz.color.downsampling;
-            numTCPPIR.Value = (decimal)GlobalVar.TiffOpz.color.ppiReduce;
-            numTCPPIA.Value = (decimal)GlobalVar.TiffOpz.color.ppiAbove;
+            numTCPPIR.Value = GlobalVar.TiffOpz.color.ppiReduce;
+            numTCPPIA.Value = GlobalVar.TiffOpz.color.ppiAbove;
             cboTCCps.SelectedIndex = (short)GlobalVar.TiffOpz.color.colorCompress;
 
             cboTGDwn.SelectedIndex = (short)GlobalVar.TiffOpz.grayscale.downsampling;
-            numTGPPIR.Value = (decimal)GlobalVar.TiffOpz.grayscale.ppiReduce;
-            numTGPPIA.Value = (decimal)GlobalVar.TiffOpz.grayscale.ppiAbove;
+            numTGPPIR.Value = GlobalVar.TiffOpz.grayscale.ppiReduce;
+            numTGPPIA.Value = GlobalVar.TiffOpz.grayscale.ppiAbove;
             cboTGCps.SelectedIndex = (short)GlobalVar.TiffOpz.grayscale.grayscaleCompress;
 
             cboTMDwn.SelectedIndex = (short)GlobalVar.TiffOpz.monochrome.downsampling;
-            numTMPPIR.Value = (decimal)GlobalVar.TiffOpz.monochrome.ppiReduce;
-            numTMPPIA.Value = (decimal)GlobalVar.TiffOpz.monochrome.ppiAbove;
+            numTMPPIR.Value = GlobalVar.TiffOpz.monochrome.ppiReduce;
+            numTMPPIA.Value = GlobalVar.TiffOpz.monochrome.ppiAbove;
             cboTMCps.SelectedIndex = (short)GlobalVar.TiffOpz.monochrome.monochromeCompress;
         }
 
