@@ -52,14 +52,14 @@ namespace Process.Imaging.Filters
             int PixelGap = data.Stride - width * pixel;
             long[] saveX = new long[width]; long[] saveY = new long[height];
             byte* ptr = (byte*)data.Scan0.ToPointer();
-            int x = 0;
+            int gray = 0;
             for (int y = 0; y < height; y++)
                 saveY[y] = 0;
 
             for (int y = 0; y < height; y++){
                 for (int i = 0; i < width; ++i, ptr += pixel){
-                    x = *ptr;
-                    if (x > thValue)
+                    gray = *ptr;
+                    if (gray > thValue)
                         saveY[y]++;
                 }
                 ptr += PixelGap;
@@ -97,8 +97,8 @@ namespace Process.Imaging.Filters
 
             for (int y = top; y < bottom; y++){
                 for (int i = 0; i < width; ++i, ptr += pixel){
-                    x = *ptr;
-                    if (x > thValue)
+                    gray = *ptr;
+                    if (gray > thValue)
                         saveX[i]++;
                 }
                 ptr += PixelGap;
@@ -108,14 +108,14 @@ namespace Process.Imaging.Filters
             // the edges. The windows read the counts as they were before smoothing.
             long[] countX = (long[])saveX.Clone();
             for (int i = 0; i < saveX.Length; i++){
-                int valN = 0; long sum = 0;
+                int start = 0; long sum = 0;
                 if (i - subW / 2 < 0)
-                    valN = 0;
+                    start = 0;
                 else
-                    valN = i - subW / 2;
-                if (valN + subW >= saveX.Length)
-                    valN = System.Math.Max(0, saveX.Length - subW);
-                for (int p = valN; p < valN + subW && p < saveX.Length; p++)
+                    start = i - subW / 2;
+                if (start + subW >= saveX.Length)
+                    start = System.Math.Max(0, saveX.Length - subW);
+                for (int p = start; p < start + subW && p < saveX.Length; p++)
                     sum += countX[p];
                 sum /= subW;
                 saveX[i] = sum;
