@@ -208,31 +208,31 @@ namespace Process.Imaging.Filters
 			}
 
 			// みんなが黒か白なら、切断誤差を回避できない!
-			int x = 1;
-			for ( bool disp = true; x < 255 && disp != false; x++ )
+			int lower = 1;
+			for ( bool disp = true; lower < 255 && disp != false; lower++ )
 			{
 				// しきい値より大きいとき、終了
-				if ( hist[x] > thds )
+				if ( hist[lower] > thds )
 				{
 					disp = false;
 				}
 			}
-			// Likewise y ends one below the highest such level, or at 1.
-			int y = 254;
-			for ( bool disp = true; y > 1 && disp != false; y-- )
+			// Likewise upper ends one below the highest such level, or at 1.
+			int upper = 254;
+			for ( bool disp = true; upper > 1 && disp != false; upper-- )
 			{
 				// しきい値より大きいとき、落とす
-				if ( hist[y] > thds )
+				if ( hist[upper] > thds )
 				{
 					disp = false;
 				}
 			}
 
 			// 頻出値は、とりあえず真ん中にある
-			int med = ( x + y ) >> 1;
+			int med = ( lower + upper ) >> 1;
 			int most = med;
 			// ↑を初期値に、頻出値を探す
-			for ( int i = med; i < y; i++ )
+			for ( int i = med; i < upper; i++ )
 			{
 				if ( hist[i] > hist[most] )
 				{
@@ -241,11 +241,11 @@ namespace Process.Imaging.Filters
 			}
 
 			// ピークの半値を計算
-			int temp = hist[most] >> 1;
+			int halfPeak = hist[most] >> 1;
 			// 背景の山があれば底を探す
 			for ( bool disp = true; most > 1 && disp != false; most-- )
 			{
-				if ( hist[most] > temp && hist[most - 1] < temp )
+				if ( hist[most] > halfPeak && hist[most - 1] < halfPeak )
 				{
 					disp = false;
 				}
@@ -423,13 +423,13 @@ namespace Process.Imaging.Filters
 			}
 
 			// ピークの半値を計算
-			int temp = histR[redHigh] >> 1;
+			int halfPeak = histR[redHigh] >> 1;
 			// 背景の山があれば底を探す
 			dispR = true;
-			// temp is recomputed from each channel's own peak before its walk.
+			// halfPeak is recomputed from each channel's own peak before its walk.
 			for ( ; redHigh > 1 && dispR != false; redHigh-- )
 			{
-				if ( histR[redHigh] > temp && histR[redHigh - 1] < temp )
+				if ( histR[redHigh] > halfPeak && histR[redHigh - 1] < halfPeak )
 				{
 					dispR = false;
 				}
@@ -466,12 +466,12 @@ namespace Process.Imaging.Filters
 			}
 			// G
 			// ピークの半値を計算
-			temp = histG[greenHigh] >> 1;
+			halfPeak = histG[greenHigh] >> 1;
 			// 背景の山があれば底を探す
 			dispG = true;
 			for ( ; greenHigh > 1 && dispG != false; greenHigh-- )
 			{
-				if ( histG[greenHigh] > temp && histG[greenHigh - 1] < temp )
+				if ( histG[greenHigh] > halfPeak && histG[greenHigh - 1] < halfPeak )
 				{
 					dispG = false;
 				}
@@ -508,12 +508,12 @@ namespace Process.Imaging.Filters
 			}
 			// B
 			// ピークの半値を計算
-			temp = histB[blueHigh] >> 1;
+			halfPeak = histB[blueHigh] >> 1;
 			// 背景の山があれば底を探す
 			dispB = true;
 			for ( ; blueHigh > 1 && dispB != false; blueHigh-- )
 			{
-				if ( histB[blueHigh] > temp && histB[blueHigh - 1] < temp )
+				if ( histB[blueHigh] > halfPeak && histB[blueHigh - 1] < halfPeak )
 				{
 					dispB = false;
 				}
