@@ -64,23 +64,23 @@ namespace Process.Imaging.Filters
 		/// <summary>
 		/// しきい値を自動的に算出するコンストラクタ
 		/// </summary>
-		public BackgroundThreshold( Bitmap dst )
+		public BackgroundThreshold( Bitmap srcImg )
 		{
 			// Only 8bpp indexed and 24bpp RGB are handled; anything else shows a message box
 			// instead of throwing.
-			if ( dst.PixelFormat != PixelFormat.Format8bppIndexed &&
-				 dst.PixelFormat != PixelFormat.Format24bppRgb )
+			if ( srcImg.PixelFormat != PixelFormat.Format8bppIndexed &&
+				 srcImg.PixelFormat != PixelFormat.Format24bppRgb )
 			{
 				MessageBox.Show( "Image format not support." );
 				return;
 			}
 			// 画像のサイズを取得
-			int width = dst.Width;
-			int height = dst.Height;
+			int width = srcImg.Width;
+			int height = srcImg.Height;
 			// ビットデータをロックして、ポインターを使用できるようにする
 			BitmapData data =
-				dst.LockBits( new Rectangle( 0, 0, width, height ),
-					ImageLockMode.ReadOnly, dst.PixelFormat );
+				srcImg.LockBits( new Rectangle( 0, 0, width, height ),
+					ImageLockMode.ReadOnly, srcImg.PixelFormat );
 			if ( data.PixelFormat == PixelFormat.Format8bppIndexed )
 			{
 				this.FindPointGrayAuto( data );
@@ -91,7 +91,7 @@ namespace Process.Imaging.Filters
 			}
 			// しきい値計算が終わったら…
 			// ビットデータをアンロック
-			dst.UnlockBits( data );
+			srcImg.UnlockBits( data );
 		}
 		/// <summary>
 		/// しきい値を自動的に算出するべき構築子
@@ -118,10 +118,10 @@ namespace Process.Imaging.Filters
 		/// <summary>
 		/// しきい値を自動的に算出するコンストラクタ
 		/// </summary>
-		public BackgroundThreshold( Bitmap dst, int xx, int yy )
+		public BackgroundThreshold( Bitmap srcImg, int xx, int yy )
 		{
-			if ( dst.PixelFormat != PixelFormat.Format8bppIndexed &&
-				 dst.PixelFormat != PixelFormat.Format24bppRgb )
+			if ( srcImg.PixelFormat != PixelFormat.Format8bppIndexed &&
+				 srcImg.PixelFormat != PixelFormat.Format24bppRgb )
 			{
 				MessageBox.Show( "Image format not support." );
 				return;
@@ -130,12 +130,12 @@ namespace Process.Imaging.Filters
 			this.xPoint = xx;
 			this.yPoint = yy;
 			// 画像のサイズを取得
-			int width = dst.Width;
-			int height = dst.Height;
+			int width = srcImg.Width;
+			int height = srcImg.Height;
 			// ビットデータをロックして、ポインターを使用できるようにする
 			BitmapData data =
-				dst.LockBits( new Rectangle( 0, 0, width, height ),
-					ImageLockMode.ReadOnly, dst.PixelFormat );
+				srcImg.LockBits( new Rectangle( 0, 0, width, height ),
+					ImageLockMode.ReadOnly, srcImg.PixelFormat );
 			if ( data.PixelFormat == PixelFormat.Format8bppIndexed )
 			{
 				this.FindPointGrayManual( data );
@@ -146,7 +146,7 @@ namespace Process.Imaging.Filters
 			}
 			// しきい値計算が終わったら…
 			// ビットデータをアンロック
-			dst.UnlockBits( data );
+			srcImg.UnlockBits( data );
 		}
 		/// <summary>
 		/// しきい値を自動的に算出するべき構築子
