@@ -232,8 +232,9 @@ namespace Process.Imaging.Filters
             int height = data.Height;
             int stride = data.Stride;            
 
-            // x is the first brush offset. Rows and columns both run from x to x + brushSize - 1.
-            int x = -1 * (brushSize >> 1);
+            // brushStart is the first brush offset. Rows and columns both run from brushStart to
+            // brushStart + brushSize - 1.
+            int brushStart = -1 * (brushSize >> 1);
             List<int> tpx = new List<int>();
             List<int> tpy = new List<int>();
             List<int> pxBrushPos = new List<int>();
@@ -241,7 +242,7 @@ namespace Process.Imaging.Filters
 
             // CountBackgroundPixel runs after the thresholds are set, so the scan stops once more
             // than 30% of the pixels above the threshold have been filled.
-            int sHeight = (int)(CountBackgroundPixel(data) * PERCENTACCEPT);
+            int fillLimit = (int)(CountBackgroundPixel(data) * PERCENTACCEPT);
             int countBG = 0;
             byte* srcPtr = (byte*)src.Scan0.ToPointer();
             byte* ptr = (byte*)data.Scan0.ToPointer();
@@ -249,7 +250,7 @@ namespace Process.Imaging.Filters
             // do the job
             bool runLoop = true;
             countBG = 0;
-            // The raster scan stops when runLoop is false, which happens once more than sHeight
+            // The raster scan stops when runLoop is false, which happens once more than fillLimit
             // pixels have been filled.
             for (int y = 0; (y < height) && runLoop != false; y++)
             {
@@ -271,13 +272,13 @@ namespace Process.Imaging.Filters
                             int count = px.Count;
                             for (int sCount = 0; sCount < count; sCount++)
                             {
-                                for (int p = x; p < (x + brushSize); p++)
+                                for (int p = brushStart; p < (brushStart + brushSize); p++)
                                 {
                                     int tRX = 0;
                                     int tRY = 0;
                                     bool firstTime = true;
                                     bool saveTRY = false;
-                                    for (int n = x; n < (x + brushSize); n++)
+                                    for (int n = brushStart; n < (brushStart + brushSize); n++)
                                     {
                                         int resX = px[sCount] + n;
                                         int resY = py[sCount] + p;
@@ -393,8 +394,8 @@ namespace Process.Imaging.Filters
                         }
                     }
                     // The fill limit is checked only here, between scan positions, so one flood
-                    // may overshoot sHeight before the scan stops.
-                    if (countBG > sHeight)
+                    // may overshoot fillLimit before the scan stops.
+                    if (countBG > fillLimit)
                         runLoop = false;
                 }
             }
@@ -407,13 +408,13 @@ namespace Process.Imaging.Filters
             int height = data.Height;
             int stride = data.Stride;
 
-            int x = -1 * (brushSize >> 1);
+            int brushStart = -1 * (brushSize >> 1);
             List<int> tpx = new List<int>();
             List<int> tpy = new List<int>();
             List<int> pxBrushPos = new List<int>();
             List<int> pyBrushPos = new List<int>();
 
-            int sHeight = (int)(CountBackgroundPixel(data) * PERCENTACCEPT);
+            int fillLimit = (int)(CountBackgroundPixel(data) * PERCENTACCEPT);
             int countBG = 0;
             byte* srcPtr = (byte*)src.Scan0.ToPointer();
             byte* ptr = (byte*)data.Scan0.ToPointer();
@@ -440,13 +441,13 @@ namespace Process.Imaging.Filters
                             int count = px.Count;
                             for (int sCount = 0; sCount < count; sCount++)
                             {
-                                for (int p = x; p < (x + brushSize); p++)
+                                for (int p = brushStart; p < (brushStart + brushSize); p++)
                                 {
                                     int tRX = 0;
                                     int tRY = 0;
                                     bool firstTime = true;
                                     bool saveTRY = false;
-                                    for (int n = x; n < (x + brushSize); n++)
+                                    for (int n = brushStart; n < (brushStart + brushSize); n++)
                                     {
                                         int resX = px[sCount] + n;
                                         int resY = py[sCount] + p;
@@ -564,8 +565,8 @@ namespace Process.Imaging.Filters
                         }
                     }
                     // The fill limit is checked only between scan positions, so one flood may
-                    // overshoot sHeight before the scan stops.
-                    if (countBG > sHeight)
+                    // overshoot fillLimit before the scan stops.
+                    if (countBG > fillLimit)
                         runLoop = false;
                 }
             }
@@ -582,7 +583,7 @@ namespace Process.Imaging.Filters
             int height = data.Height;
             int stride = data.Stride;
             // work
-            int weight = (data.PixelFormat == PixelFormat.Format8bppIndexed) ? 1 : 3;
+            int pixelSize = (data.PixelFormat == PixelFormat.Format8bppIndexed) ? 1 : 3;
             ulong i;
             int bgCount = 0;
             byte* ptr = (byte*)data.Scan0.ToPointer();
@@ -592,8 +593,8 @@ namespace Process.Imaging.Filters
                 for (int x = 0; x < width; x++)
                 {
 
-                    i = (ulong)(x * weight + y * stride);
-                    if (weight == 1)
+                    i = (ulong)(x * pixelSize + y * stride);
+                    if (pixelSize == 1)
                     {
                         if (ptr[i] > tmaxGray)
                             bgCount++;
