@@ -109,11 +109,11 @@ namespace Process.Imaging.Filters
         /// <returns>形成新的裁切影像</returns>
         public Bitmap Apply(Bitmap srcImg)
         {
-            Rectangle AutoCrop;
-            AutoCrop = new Rectangle();
+            Rectangle cropRect;
+            cropRect = new Rectangle();
 
             ///暫存作為比較基礎點
-            AutoCrop = manualCrop;
+            cropRect = manualCrop;
 
             ///計算偏移容錯最小方邊容許誤差
             int ow = (int)(srcImg.Width * (per_factor / 100.0f));
@@ -158,7 +158,7 @@ namespace Process.Imaging.Filters
                 }
             }
 
-            // Left, LeftBottom, Right and RightBottom match no case, so AutoCrop stays equal to
+            // Left, LeftBottom, Right and RightBottom match no case, so cropRect stays equal to
             // manualCrop.
             switch (refPoint)
             {
@@ -168,18 +168,18 @@ namespace Process.Imaging.Filters
                         {
                             // Keeps the manual size and moves the origin so the gap to the border
                             // equals the reference gap.
-                            AutoCrop.X = autoCrop.X - sizeGapRef.left;
-                            AutoCrop.Y = autoCrop.Y - sizeGapRef.top;
-                            AutoCrop.Width = manualCrop.Width;
-                            AutoCrop.Height = manualCrop.Height;
+                            cropRect.X = autoCrop.X - sizeGapRef.left;
+                            cropRect.Y = autoCrop.Y - sizeGapRef.top;
+                            cropRect.Width = manualCrop.Width;
+                            cropRect.Height = manualCrop.Height;
 
                             // A move of per_oDiff or more from lastCrop on either axis is
                             // discarded, and the previous coordinate is kept.
-                            if (abs(abs(AutoCrop.X) - abs(lastCrop.X)) >= per_oDiff) AutoCrop.X = lastCrop.X;
-                            if (abs(abs(AutoCrop.Y) - abs(lastCrop.Y)) >= per_oDiff) AutoCrop.Y = lastCrop.Y;
+                            if (abs(abs(cropRect.X) - abs(lastCrop.X)) >= per_oDiff) cropRect.X = lastCrop.X;
+                            if (abs(abs(cropRect.Y) - abs(lastCrop.Y)) >= per_oDiff) cropRect.Y = lastCrop.Y;
                         }
                         else
-                            AutoCrop = lastCrop;
+                            cropRect = lastCrop;
                     }
                     break;
 
@@ -189,24 +189,24 @@ namespace Process.Imaging.Filters
                         {
                             // Anchored to the right border: the right edge sits sizeGapRef.right
                             // inside border.Right.
-                            AutoCrop.X = border.Right - manualCrop.Width - sizeGapRef.right;
-                            AutoCrop.Y = autoCrop.Y - sizeGapRef.top;
-                            AutoCrop.Width = manualCrop.Width;
-                            AutoCrop.Height = manualCrop.Height;
+                            cropRect.X = border.Right - manualCrop.Width - sizeGapRef.right;
+                            cropRect.Y = autoCrop.Y - sizeGapRef.top;
+                            cropRect.Width = manualCrop.Width;
+                            cropRect.Height = manualCrop.Height;
 
-                            if (abs(abs(AutoCrop.X) - abs(lastCrop.X)) >= per_oDiff) AutoCrop.X = lastCrop.X;
-                            if (abs(abs(AutoCrop.Y) - abs(lastCrop.Y)) >= per_oDiff) AutoCrop.Y = lastCrop.Y;
+                            if (abs(abs(cropRect.X) - abs(lastCrop.X)) >= per_oDiff) cropRect.X = lastCrop.X;
+                            if (abs(abs(cropRect.Y) - abs(lastCrop.Y)) >= per_oDiff) cropRect.Y = lastCrop.Y;
                         }
                         else
-                            AutoCrop = lastCrop;
+                            cropRect = lastCrop;
                     }
                     break;
             }
 
             // The position chosen here is the comparison base for the next call.
-            lastCrop = AutoCrop;
+            lastCrop = cropRect;
 
-            Crop crop = new Crop(AutoCrop, padding);
+            Crop crop = new Crop(cropRect, padding);
 
             ///Run 2nd Effect
             srcImg = crop.Apply(srcImg);
