@@ -37,7 +37,7 @@ namespace Process.Imaging.Filters
             if (skewRef != 0)
             {
                 float a = skew - skewRef;
-                if ((float)System.Math.Abs(a) > 10)
+                if (System.Math.Abs(a) > 10)
                 {
                     skew = skewRef;
                 }

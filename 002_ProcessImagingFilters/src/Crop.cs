@@ -260,9 +260,9 @@ namespace Process.Imaging.Filters
 						continue;
 					}
 					// 元画像から出力画像へ出力
-					byte * p1 = (byte *) ( src +
+					byte * p1 = src +
 						( i - this.sellPadding.Top + startY ) * srcData.Stride +
-						( j - this.sellPadding.Left + startX ) * pixelSize );
+						( j - this.sellPadding.Left + startX ) * pixelSize;
 					for ( int p = 0; p < pixelSize; p++ )
 					{
 						*dst = p1[p];

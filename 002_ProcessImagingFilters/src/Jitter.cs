@@ -113,7 +113,7 @@ namespace Process.Imaging.Filters
 					if ( ( x >= 0 ) && ( y >= 0 ) && ( x < width ) && ( y < height ) )
 					{
 						// get source pixel address
-						p = (byte *) ( src + y * srcData.Stride + x * pixelSize );
+						p = src + y * srcData.Stride + x * pixelSize;
 						// copy pixel data
 						for ( int b = 0; b < pixelSize; b++, dst++, p++ )
 							*dst = *p;
