@@ -34,8 +34,8 @@ namespace Process.Imaging.Filters
 		/// Unset padding stays all zero and the unit stays Pixel, the enum's first value.
 		/// </summary>
 		private Rectangle rect; // 切り落とす範囲
-		private Crop.Padding sellPadding; // パディングのセル
-		private Crop.Unit sellUnit; // パディングをピクセルかパーセンテージか指定
+		private Crop.Padding cellPadding; // パディングのセル
+		private Crop.Unit cellUnit; // パディングをピクセルかパーセンテージか指定
 
 		/// <summary>
 		/// 切り抜き範囲指定プロパティ
@@ -82,7 +82,7 @@ namespace Process.Imaging.Filters
 		public Crop( Rectangle rect, Crop.Padding padding )
 		{
 			this.rect = rect;
-			this.SetSellPadding( padding );
+			this.SetCellPadding( padding );
 			// 単位はPixel
 		}
 
@@ -96,7 +96,7 @@ namespace Process.Imaging.Filters
 			this.rect.Y = y;
 			this.rect.Width = width;
 			this.rect.Height = height;
-			this.SetSellPadding( padding );
+			this.SetCellPadding( padding );
 			// 単位はPixel
 		}
 
@@ -106,10 +106,10 @@ namespace Process.Imaging.Filters
 		public Crop( Rectangle rect, Crop.Padding padding, Crop.Unit unit )
 		{
 			this.rect = rect;
-			// The unit must be set before SetSellPadding, which reads it to pick the conversion;
+			// The unit must be set before SetCellPadding, which reads it to pick the conversion;
 			// the rectangle must be set too, since percentages are taken of its size.
-			this.sellUnit = unit;
-			this.SetSellPadding( padding );
+			this.cellUnit = unit;
+			this.SetCellPadding( padding );
 		}
 
 		/// <summary>
@@ -122,28 +122,28 @@ namespace Process.Imaging.Filters
 			this.rect.Y = y;
 			this.rect.Width = width;
 			this.rect.Height = height;
-			this.sellUnit = unit;
-			this.SetSellPadding( padding );
+			this.cellUnit = unit;
+			this.SetCellPadding( padding );
 		}
 
 		/// <summary>
 		/// パディングのセッター
 		/// </summary>
-		private void SetSellPadding( Crop.Padding padding )
+		private void SetCellPadding( Crop.Padding padding )
 		{
 			// 単位がパーセンテージならPixelへ変換する
-			switch ( this.sellUnit )
+			switch ( this.cellUnit )
 			{
 				case Crop.Unit.Pixel:
-					this.sellPadding = padding;
+					this.cellPadding = padding;
 					break;
 				case Crop.Unit.Percent:
 					// Percentages are of the crop rectangle, not the source image, and are
 					// truncated: a height of 200 with Top 15 gives 30 pixels.
-					this.sellPadding.Top = ( int ) ( this.rect.Height * 0.01f * padding.Top );
-					this.sellPadding.Bottom = ( int ) ( this.rect.Height * 0.01f * padding.Bottom );
-					this.sellPadding.Left = ( int ) ( this.rect.Width * 0.01f * padding.Left );
-					this.sellPadding.Right = ( int ) ( this.rect.Width * 0.01f * padding.Right );
+					this.cellPadding.Top = ( int ) ( this.rect.Height * 0.01f * padding.Top );
+					this.cellPadding.Bottom = ( int ) ( this.rect.Height * 0.01f * padding.Bottom );
+					this.cellPadding.Left = ( int ) ( this.rect.Width * 0.01f * padding.Left );
+					this.cellPadding.Right = ( int ) ( this.rect.Width * 0.01f * padding.Right );
 					break;
 			}
 		}
@@ -167,9 +167,9 @@ namespace Process.Imaging.Filters
 				startY + this.rect.Height - 1 + ( this.rect.Top < 0 ? this.rect.Top : 0 ) );
 			// 出力画像の幅と高さ
 			int dstWidth = endX - startX + 1 +
-				this.sellPadding.Left + this.sellPadding.Right;
+				this.cellPadding.Left + this.cellPadding.Right;
 			int dstHeight = endY - startY + 1 +
-				this.sellPadding.Top + this.sellPadding.Bottom;
+				this.cellPadding.Top + this.cellPadding.Bottom;
 			// チェック
 			// A crop that leaves no pixels throws before the source is locked.
 			if ( dstWidth <= 0 || dstHeight <= 0 )
@@ -250,8 +250,8 @@ namespace Process.Imaging.Filters
 				{
 					// パディング処理
 					// パディングは背景画像の色と同じ
-					if ( j < this.sellPadding.Left || j > dstWidth - this.sellPadding.Right - 1 ||
-						 i < this.sellPadding.Top || i > dstHeight - this.sellPadding.Bottom - 1 )
+					if ( j < this.cellPadding.Left || j > dstWidth - this.cellPadding.Right - 1 ||
+						 i < this.cellPadding.Top || i > dstHeight - this.cellPadding.Bottom - 1 )
 					{
 						for ( int p = 0; p < pixelSize; p++, dst++ )
 						{
@@ -261,8 +261,8 @@ namespace Process.Imaging.Filters
 					}
 					// 元画像から出力画像へ出力
 					byte * p1 = src +
-						( i - this.sellPadding.Top + startY ) * srcData.Stride +
-						( j - this.sellPadding.Left + startX ) * pixelSize;
+						( i - this.cellPadding.Top + startY ) * srcData.Stride +
+						( j - this.cellPadding.Left + startX ) * pixelSize;
 					for ( int p = 0; p < pixelSize; p++ )
 					{
 						*dst = p1[p];
