@@ -611,9 +611,9 @@ namespace BookDriveEditorPro.Dialog
         /// </summary>
         private void cmbProfile_SelectedIndexChanged(object sender, System.EventArgs e)
         {
-            string strSeeting1 = strSetting.ProfileCommand[1];
-            string strSeeting2 = strSetting.ProfileCommand[2];
-            string strSeeting3 = strSetting.ProfileCommand[3];
+            string save = strSetting.ProfileCommand[1];
+            string saveAs = strSetting.ProfileCommand[2];
+            string delete = strSetting.ProfileCommand[3];
 
             // Changes made while Loading fills the combo are ignored. evenLoad is true then.
             if (this.evenLoad == false)
@@ -677,7 +677,7 @@ namespace BookDriveEditorPro.Dialog
                             cmbProfile.SelectedIndex = 0;
                             SetProfile();
 
-                            toolProfile.Text = strSeeting2;
+                            toolProfile.Text = saveAs;
                             toolProfile.Image = saveToolStripMenuItem.Image;
                         }
                     }
@@ -686,9 +686,9 @@ namespace BookDriveEditorPro.Dialog
                     // LastUseIndex -1 records it.
                     if (cmbProfile.SelectedIndex == 0)
                     {
-                        if ((toolProfile.Text == strSeeting1) || (toolProfile.Text == strSeeting3))
+                        if ((toolProfile.Text == save) || (toolProfile.Text == delete))
                         {
-                            toolProfile.Text = strSeeting2;
+                            toolProfile.Text = saveAs;
                             toolProfile.Image = saveAsToolStripMenuItem.Image;
                         }
 
@@ -701,9 +701,9 @@ namespace BookDriveEditorPro.Dialog
                 }
                 else
                 {
-                    if ((toolProfile.Text == strSeeting1) || (toolProfile.Text == strSeeting3))
+                    if ((toolProfile.Text == save) || (toolProfile.Text == delete))
                     {
-                        toolProfile.Text = strSeeting2;
+                        toolProfile.Text = saveAs;
                         toolProfile.Image = saveAsToolStripMenuItem.Image;
                     }
                     saveAsToolStripMenuItem.Enabled = false;
