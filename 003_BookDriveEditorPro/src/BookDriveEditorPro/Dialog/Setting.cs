@@ -854,12 +854,12 @@ namespace BookDriveEditorPro.Dialog
                 }
 
                 // Change Zoom
-                float test1 = ((float)picLeft.Width / (float)picLeft.Image.Width) * 100;
-                float test2 = ((float)picLeft.Height / (float)picLeft.Image.Height) * 100;
-                if (test1 < test2)
-                    LzoomPercent = test1;
+                float zoomW = ((float)picLeft.Width / (float)picLeft.Image.Width) * 100;
+                float zoomH = ((float)picLeft.Height / (float)picLeft.Image.Height) * 100;
+                if (zoomW < zoomH)
+                    LzoomPercent = zoomW;
                 else
-                    LzoomPercent = test2;
+                    LzoomPercent = zoomH;
 
                 if (imgSrcLeft != null)
                     this.SetLeftCropping();
@@ -911,12 +911,12 @@ namespace BookDriveEditorPro.Dialog
                 }
 
                 // Change Zoom
-                float test1 = ((float)picRight.Width / (float)picRight.Image.Width) * 100;
-                float test2 = ((float)picRight.Height / (float)picRight.Image.Height) * 100;
-                if (test1 < test2)
-                    RzoomPercent = test1;
+                float zoomW = ((float)picRight.Width / (float)picRight.Image.Width) * 100;
+                float zoomH = ((float)picRight.Height / (float)picRight.Image.Height) * 100;
+                if (zoomW < zoomH)
+                    RzoomPercent = zoomW;
                 else
-                    RzoomPercent = test2;
+                    RzoomPercent = zoomH;
 
                 if (imgSrcRight != null)
                     this.SetRightCropping();
