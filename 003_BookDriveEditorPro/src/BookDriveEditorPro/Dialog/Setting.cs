@@ -28,7 +28,7 @@ namespace BookDriveEditorPro.Dialog
         public string imgRight = "";
 
         BackgroundWorker bw;
-        bool evenLoad = false;
+        bool isLoading = false;
         Bitmap imgSrcLeft;
         Bitmap imgSrcRight;
         Bitmap imgDeskewLeft;
@@ -97,14 +97,14 @@ namespace BookDriveEditorPro.Dialog
         }
 
         /// <summary>
-        /// Order matters here. evenLoad is raised before SetProfile so that
+        /// Order matters here. isLoading is raised before SetProfile so that
         /// cmbProfile_SelectedIndexChanged ignores the index set there. It is cleared only after
         /// setValue has copied dProp into the controls. The wait form is closed and the dialog
         /// re-enabled last.
         /// </summary>
         private void Loading()
         {
-            this.evenLoad = true;
+            this.isLoading = true;
             toolProfile.Text = saveAsToolStripMenuItem.Text;
             SetProfile();
 
@@ -121,7 +121,7 @@ namespace BookDriveEditorPro.Dialog
                 this.imgSrcRight = (Bitmap)picRight.Image;
             }
             setValue();
-            evenLoad = false;
+            isLoading = false;
             ControlEnable(true);
             // Auto-crop is set up per side only after the controls are enabled again: 1 is the
             // left page and 2 is the right page.
@@ -615,8 +615,8 @@ namespace BookDriveEditorPro.Dialog
             string saveAs = strSetting.ProfileCommand[2];
             string delete = strSetting.ProfileCommand[3];
 
-            // Changes made while Loading fills the combo are ignored. evenLoad is true then.
-            if (this.evenLoad == false)
+            // Changes made while Loading fills the combo are ignored. isLoading is true then.
+            if (this.isLoading == false)
             {
                 // The last item, "User define.", loads nothing. It only resets the toolbar state
                 // in the else branch below.
