@@ -453,7 +453,7 @@ namespace BookDriveEditorPro.Dialog
         /// Strips characters from this list out of text used in output file names. Dots and commas
         /// are also blocked, so a prefix or suffix cannot add an extension or a separator.
         /// </summary>
-        private string IsMaskText(string strMask)
+        private string MaskText(string strMask)
         {
             string strTemp = strMask;
 
@@ -474,9 +474,9 @@ namespace BookDriveEditorPro.Dialog
         {
             // Assigning Text raises TextChanged again, so this check repeats until the text no
             // longer changes.
-            if ((txtPrefix.Text != this.IsMaskText(txtPrefix.Text)))
+            if ((txtPrefix.Text != this.MaskText(txtPrefix.Text)))
             {
-                txtPrefix.Text = this.IsMaskText(txtPrefix.Text);
+                txtPrefix.Text = this.MaskText(txtPrefix.Text);
                 // Assigning Text moves the caret to the start. This puts it back at the end so
                 // typing continues normally.
                 txtPrefix.SelectionStart = txtPrefix.Text.Length;
@@ -499,9 +499,9 @@ namespace BookDriveEditorPro.Dialog
 
         private void txtSuffix_TextChanged(System.Object sender, System.EventArgs e)
         {
-            if ((txtSuffix.Text != this.IsMaskText(txtSuffix.Text)))
+            if ((txtSuffix.Text != this.MaskText(txtSuffix.Text)))
             {
-                txtSuffix.Text = IsMaskText(txtSuffix.Text);
+                txtSuffix.Text = MaskText(txtSuffix.Text);
                 txtSuffix.SelectionStart = txtSuffix.Text.Length;
             }
             dProp.nameProp.Suffix = txtSuffix.Text;
