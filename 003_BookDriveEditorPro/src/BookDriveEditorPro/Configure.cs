@@ -60,7 +60,7 @@ namespace BookDriveEditorPro
             }
             else
             {
-                MessageBox.Show("File not found configure.con. " + filepath.ToString());
+                MessageBox.Show("File not found configure.con. " + filepath);
             }
         }
         private void readSetting()

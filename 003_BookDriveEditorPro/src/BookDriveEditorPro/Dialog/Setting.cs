@@ -320,7 +320,7 @@ namespace BookDriveEditorPro.Dialog
             // shown.
             for (int i = 0; i < (pp.paperSize.Length / 3); i++)
             {
-                this.cmbPaperReSize.Items.Add(pp.paperSize[i, 0].ToString());
+                this.cmbPaperReSize.Items.Add(pp.paperSize[i, 0]);
             }
             cmbPaperReSize.SelectedIndex = dProp.filProp.ResizePaper;
             this.cmbUnit.SelectedIndex = dProp.filProp.Unit;
