@@ -125,12 +125,12 @@ namespace BookDriveEditorPro
         /// and the next ';', with '=' removed and the result trimmed. For example, "LastUseIndex =
         /// 2;" gives "2". An empty ini gives "".
         /// </summary>
-        private string getvalue(string ini, string session, string param)
+        private string getvalue(string ini, string section, string param)
         {
             string str = "";
             if (ini.Length > 0)
             {
-                int index1 = ini.IndexOf(session);
+                int index1 = ini.IndexOf(section);
                 // Matches the first occurrence of the text, so a key whose name appears earlier
                 // inside another key is found there instead.
                 int index2 = ini.IndexOf(param, index1);
@@ -146,11 +146,11 @@ namespace BookDriveEditorPro
         /// Replaces everything between the '=' and the next ';' with a space and the new value,
         /// keeping the ';' terminator.
         /// </summary>
-        private string setvalue(string ini, string session, string param, string value)
+        private string setvalue(string ini, string section, string param, string value)
         {
             if (ini.Length > 0)
             {
-                int index1 = ini.IndexOf(session);
+                int index1 = ini.IndexOf(section);
                 int index2 = ini.IndexOf(param, index1);
                 index2 = ini.IndexOf("=", index2);
                 int nIndex = index2 + 1;

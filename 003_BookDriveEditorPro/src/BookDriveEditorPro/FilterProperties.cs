@@ -494,7 +494,7 @@ namespace BookDriveEditorPro
         /// another key in the same section (or a key missing from its section) matches whatever
         /// text comes first after the header, possibly in a later section.
         /// </summary>
-        private string getvalue(string ini, string session, string param)
+        private string getvalue(string ini, string section, string param)
         {
             string value = "";
             if (ini.Length > 0)
@@ -502,7 +502,7 @@ namespace BookDriveEditorPro
                 // If the section is absent, s is -1 and IndexOf(param, -1) throws
                 // ArgumentOutOfRangeException; a missing ';' makes l negative and Substring
                 // throws. Callers rely on readSetting's catch for both.
-                int s = ini.IndexOf(session);
+                int s = ini.IndexOf(section);
                 int p = ini.IndexOf(param, s);
                 int v = p + param.Length;
                 int e = ini.IndexOf(";", v);
@@ -518,11 +518,11 @@ namespace BookDriveEditorPro
         /// strini; this never adds new keys or sections. Example: "Start = 1;" with value "5"
         /// becomes "Start= 5;".
         /// </summary>
-        private string setvalue(string ini, string session, string param, string value)
+        private string setvalue(string ini, string section, string param, string value)
         {
             if (ini.Length > 0)
             {
-                int s = ini.IndexOf(session);
+                int s = ini.IndexOf(section);
                 int p = ini.IndexOf(param, s);
                 p = ini.IndexOf("=", p);
                 int v = p + 1;
