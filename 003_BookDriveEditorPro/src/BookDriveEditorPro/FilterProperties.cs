@@ -150,7 +150,7 @@ namespace BookDriveEditorPro
         /// </summary>
         public bool setting()
         {
-            bool exits = true;
+            bool keep = true;
 
             strini = "";
             if (System.IO.File.Exists(filepath))
@@ -170,14 +170,14 @@ namespace BookDriveEditorPro
                     readSetting();
                 }
 
-                exits = true;
+                keep = true;
             }
             else
             {
-                if (System.Windows.Forms.MessageBox.Show("This profile file is not found! Do you want remove the missing profile?", "File not found.", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes) exits = false;
+                if (System.Windows.Forms.MessageBox.Show("This profile file is not found! Do you want remove the missing profile?", "File not found.", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes) keep = false;
                 LoadDefault();
             }
-            return exits;
+            return keep;
         }
         /// <summary>
         /// Replaces the current text with the built-in template, so a later saveSetting writes the
