@@ -90,48 +90,48 @@ namespace BookDriveEditorPro
 		/// </summary>
 		private int processCount(FilterProperties.imageFilter fprop)
 		{
-			int num = 0;
+			int count = 0;
 			if (fprop.Rotation)
 			{
-				num++;
+				count++;
 			}
 			if (fprop.Deskew)
 			{
-				num++;
+				count++;
 			}
 			if (fprop.AutoLevel)
 			{
-				num++;
+				count++;
 			}
 			if (fprop.Crop)
 			{
-				num++;
+				count++;
 			}
 			if (fprop.BrightnessContrast)
 			{
-				num++;
+				count++;
 			}
 			if (fprop.Sharpen)
 			{
-				num++;
+				count++;
 			}
 			if (fprop.BlackBorderRemove)
 			{
-				num++;
+				count++;
 			}
 			if (fprop.Background)
 			{
-				num++;
+				count++;
 			}
 			if (fprop.Despeckle)
 			{
-				num++;
+				count++;
 			}
 			if (fprop.Resize)
 			{
-				num++;
+				count++;
 			}
-			return num;
+			return count;
 		}
 
 		private void FilterAllProcess()
@@ -316,7 +316,7 @@ namespace BookDriveEditorPro
 			}
 			// Scale factor from the resize step, kept at 1 when resizing is off so despeckle can
 			// reuse it.
-			float num = 1f;
+			float scale = 1f;
 			if (pprop.filProp.ImageFilter.Resize)
 			{
 				prog++;
@@ -336,20 +336,20 @@ namespace BookDriveEditorPro
 				// Taking the smaller ratio fits the image inside the target box while keeping its
 				// aspect ratio; 2000x3000 into 1000x1000 gives min(0.5, 0.333) = 0.333, i.e.
 				// 666x1000.
-				float num2 = (float) resizeWidth/width;
-				float num3 = (float) resizeHeight/height;
-				if (num2 <= num3)
+				float ratioW = (float) resizeWidth/width;
+				float ratioH = (float) resizeHeight/height;
+				if (ratioW <= ratioH)
 				{
-					num = num2;
+					scale = ratioW;
 				}
 				else
 				{
-					num = num3;
+					scale = ratioH;
 				}
 				// The cast truncates, so the result can be one pixel short of the exact scaled
 				// size.
-				width = (int) (width*num);
-				height = (int) (height*num);
+				width = (int) (width*scale);
+				height = (int) (height*scale);
 				IFilter filter9 = new ResizeBilinear(width, height);
 				SetProc(filter9.Apply(imgProc));
 			}
@@ -424,12 +424,12 @@ namespace BookDriveEditorPro
 				}
 				// The despeckle size is given for the unscaled image, so it is scaled by the same
 				// resize factor; e.g. size 10 at factor 0.333 becomes 3.
-				int num4 = pprop.filProp.DespeckleSize;
+				int despeckleSize = pprop.filProp.DespeckleSize;
 				if (pprop.filProp.ImageFilter.Resize)
 				{
-					num4 = (int) (num4*num);
+					despeckleSize = (int) (despeckleSize*scale);
 				}
-				IFilter filter14 = new NoiseRemoveWithColor(num4);
+				IFilter filter14 = new NoiseRemoveWithColor(despeckleSize);
 				SetProc(filter14.Apply(imgProc));
 			}
 		}
