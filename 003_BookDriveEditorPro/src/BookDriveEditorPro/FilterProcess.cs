@@ -143,13 +143,13 @@ namespace BookDriveEditorPro
 				{
 					case 0:
 						status_left = "Rotating..";
-						IFilter filter = new Rotate(pprop.filProp.LeftRotation, InterpolationMethod.Bilinear);
-						SetProc(filter.Apply(imgProc));
+						IFilter filterLeft = new Rotate(pprop.filProp.LeftRotation, InterpolationMethod.Bilinear);
+						SetProc(filterLeft.Apply(imgProc));
 						break;
 					case 1:
 						status_right = "Rotating..";
-						IFilter filter2 = new Rotate(pprop.filProp.RightRotation, InterpolationMethod.Bilinear);
-						SetProc(filter2.Apply(imgProc));
+						IFilter filterRight = new Rotate(pprop.filProp.RightRotation, InterpolationMethod.Bilinear);
+						SetProc(filterRight.Apply(imgProc));
 						break;
 				}
 			}
@@ -204,16 +204,16 @@ namespace BookDriveEditorPro
 				}
 				// If LevelMode is neither "Manual" nor "Auto" the filter stays null and Apply
 				// throws.
-				IFilter filter3 = null;
+				IFilter filter = null;
 				if (pprop.filProp.LevelMode == "Manual")
 				{
-					filter3 = new AutoLevel(pprop.filProp.LevelMin, pprop.filProp.LevelMax);
+					filter = new AutoLevel(pprop.filProp.LevelMin, pprop.filProp.LevelMax);
 				}
 				if (pprop.filProp.LevelMode == "Auto")
 				{
-					filter3 = new AutoLevel();
+					filter = new AutoLevel();
 				}
-				SetProc(filter3.Apply(imgProc));
+				SetProc(filter.Apply(imgProc));
 			}
 			if (pprop.filProp.ImageFilter.Crop)
 			{
@@ -231,9 +231,9 @@ namespace BookDriveEditorPro
 							blankPadding.Top = pprop.filProp.CropLeftPadding.Top;
 							blankPadding.Bottom = pprop.filProp.CropLeftPadding.Bottom;
 						}
-						IFilter filter4 = new Crop(pprop.filProp.CropLeftBorder.X, pprop.filProp.CropLeftBorder.Y,
+						IFilter filterLeft = new Crop(pprop.filProp.CropLeftBorder.X, pprop.filProp.CropLeftBorder.Y,
 							pprop.filProp.CropLeftBorder.Width, pprop.filProp.CropLeftBorder.Height, blankPadding);
-						SetProc(filter4.Apply(imgProc));
+						SetProc(filterLeft.Apply(imgProc));
 						break;
 					case 1:
 						status_right = "Croping..";
@@ -244,9 +244,9 @@ namespace BookDriveEditorPro
 							blankPadding.Top = pprop.filProp.CropRightPadding.Top;
 							blankPadding.Bottom = pprop.filProp.CropRightPadding.Bottom;
 						}
-						IFilter filter5 = new Crop(pprop.filProp.CropRightBorder.X, pprop.filProp.CropRightBorder.Y,
+						IFilter filterRight = new Crop(pprop.filProp.CropRightBorder.X, pprop.filProp.CropRightBorder.Y,
 							pprop.filProp.CropRightBorder.Width, pprop.filProp.CropRightBorder.Height, blankPadding);
-						SetProc(filter5.Apply(imgProc));
+						SetProc(filterRight.Apply(imgProc));
 						break;
 				}
 			}
@@ -262,8 +262,8 @@ namespace BookDriveEditorPro
 						status_right = "Brightness and Contrast..";
 						break;
 				}
-				IFilter filter6 = new BrightnessContrast(pprop.filProp.Brightness, pprop.filProp.Contrast);
-				SetProc(filter6.Apply(imgProc));
+				IFilter filter = new BrightnessContrast(pprop.filProp.Brightness, pprop.filProp.Contrast);
+				SetProc(filter.Apply(imgProc));
 			}
 			if (pprop.filProp.ImageFilter.Sharpen)
 			{
@@ -277,13 +277,13 @@ namespace BookDriveEditorPro
 						status_right = "Sharpening..";
 						break;
 				}
-				IFilter filter7 = new Sharpen();
-				SetProc(filter7.Apply(imgProc));
+				IFilter filter = new Sharpen();
+				SetProc(filter.Apply(imgProc));
 			}
 			if (pprop.filProp.ImageFilter.Background)
 			{
 				prog++;
-				IFilter filter8 = null;
+				IFilter filter = null;
 				// Thresholds are measured on the image as it stands after the earlier steps, then
 				// lowered by the per-side constants; e.g. a red threshold of 230 with a constant
 				// of 20 passes 210.
@@ -299,7 +299,7 @@ namespace BookDriveEditorPro
 							int backConstLeftR = pprop.filProp.BackConstLeftR;
 							int backConstLeftG = pprop.filProp.BackConstLeftG;
 							int backConstLeftB = pprop.filProp.BackConstLeftB;
-							filter8 = new BGremoveScan(thresholdRed - backConstLeftR, thresholdGreen - backConstLeftG, thresholdBlue - backConstLeftB);
+							filter = new BGremoveScan(thresholdRed - backConstLeftR, thresholdGreen - backConstLeftG, thresholdBlue - backConstLeftB);
 							break;
 						}
 					case 1:
@@ -308,11 +308,11 @@ namespace BookDriveEditorPro
 							int backConstRightR = pprop.filProp.BackConstRightR;
 							int backConstRightG = pprop.filProp.BackConstRightG;
 							int backConstRightB = pprop.filProp.BackConstRightB;
-							filter8 = new BGremoveScan(thresholdRed - backConstRightR, thresholdGreen - backConstRightG, thresholdBlue - backConstRightB);
+							filter = new BGremoveScan(thresholdRed - backConstRightR, thresholdGreen - backConstRightG, thresholdBlue - backConstRightB);
 							break;
 						}
 				}
-				SetProc(filter8.Apply(imgProc));
+				SetProc(filter.Apply(imgProc));
 			}
 			// Scale factor from the resize step, kept at 1 when resizing is off so despeckle can
 			// reuse it.
@@ -350,8 +350,8 @@ namespace BookDriveEditorPro
 				// size.
 				width = (int) (width*scale);
 				height = (int) (height*scale);
-				IFilter filter9 = new ResizeBilinear(width, height);
-				SetProc(filter9.Apply(imgProc));
+				IFilter filter = new ResizeBilinear(width, height);
+				SetProc(filter.Apply(imgProc));
 			}
 			// Modes 0 and 1 both map to Otsu; any unlisted mode also stays Otsu.
 			var thresholdMethod = ThresholdMethod.Otsu;
@@ -379,18 +379,18 @@ namespace BookDriveEditorPro
 					// Sauvola takes the local-threshold path, which does not use ThresholdValue.
 					if (thresholdMethod == ThresholdMethod.Sauvola)
 					{
-						IFilter filter10 = new LocalThreshold();
-						SetProc(filter10.Apply(imgProc));
+						IFilter thresholdFilter = new LocalThreshold();
+						SetProc(thresholdFilter.Apply(imgProc));
 					}
 					else
 					{
-						IFilter filter11 = new BlackAndWhite(pprop.filProp.ThresholdValue, thresholdMethod, 12);
-						SetProc(filter11.Apply(imgProc));
+						IFilter thresholdFilter = new BlackAndWhite(pprop.filProp.ThresholdValue, thresholdMethod, 12);
+						SetProc(thresholdFilter.Apply(imgProc));
 					}
 					break;
 				case PixelFormat.Format8bppIndexed:
-					IFilter filter12 = new GrayscaleBT709();
-					SetProc(filter12.Apply(imgProc));
+					IFilter filter = new GrayscaleBT709();
+					SetProc(filter.Apply(imgProc));
 					break;
 				case PixelFormat.Format24bppRgb:
 					break;
@@ -407,8 +407,8 @@ namespace BookDriveEditorPro
 						status_right = "Black border removing..";
 						break;
 				}
-				IFilter filter13 = new BlackBorderRemoval(pprop.filProp.BlackBorderSize);
-				SetProc(filter13.Apply(imgProc));
+				IFilter filter = new BlackBorderRemoval(pprop.filProp.BlackBorderSize);
+				SetProc(filter.Apply(imgProc));
 			}
 			if (pprop.filProp.ImageFilter.Despeckle)
 			{
@@ -429,8 +429,8 @@ namespace BookDriveEditorPro
 				{
 					despeckleSize = (int) (despeckleSize*scale);
 				}
-				IFilter filter14 = new NoiseRemoveWithColor(despeckleSize);
-				SetProc(filter14.Apply(imgProc));
+				IFilter filter = new NoiseRemoveWithColor(despeckleSize);
+				SetProc(filter.Apply(imgProc));
 			}
 		}
 	}
