@@ -219,33 +219,33 @@ namespace BookDriveEditorPro
 			{
 				prog++;
 				// Without padding enabled for the side, the crop uses a zeroed padding.
-				Crop.Padding blankPadding = default(Crop.Padding);
+				Crop.Padding padding = default(Crop.Padding);
 				switch (parameter)
 				{
 					case 0:
 						status_left = "Croping..";
 						if (pprop.filProp.CropLPEnabled)
 						{
-							blankPadding.Left = pprop.filProp.CropLeftPadding.Left;
-							blankPadding.Right = pprop.filProp.CropLeftPadding.Right;
-							blankPadding.Top = pprop.filProp.CropLeftPadding.Top;
-							blankPadding.Bottom = pprop.filProp.CropLeftPadding.Bottom;
+							padding.Left = pprop.filProp.CropLeftPadding.Left;
+							padding.Right = pprop.filProp.CropLeftPadding.Right;
+							padding.Top = pprop.filProp.CropLeftPadding.Top;
+							padding.Bottom = pprop.filProp.CropLeftPadding.Bottom;
 						}
 						IFilter filterLeft = new Crop(pprop.filProp.CropLeftBorder.X, pprop.filProp.CropLeftBorder.Y,
-							pprop.filProp.CropLeftBorder.Width, pprop.filProp.CropLeftBorder.Height, blankPadding);
+							pprop.filProp.CropLeftBorder.Width, pprop.filProp.CropLeftBorder.Height, padding);
 						SetProc(filterLeft.Apply(imgProc));
 						break;
 					case 1:
 						status_right = "Croping..";
 						if (pprop.filProp.CropRPEnabled)
 						{
-							blankPadding.Left = pprop.filProp.CropRightPadding.Left;
-							blankPadding.Right = pprop.filProp.CropRightPadding.Right;
-							blankPadding.Top = pprop.filProp.CropRightPadding.Top;
-							blankPadding.Bottom = pprop.filProp.CropRightPadding.Bottom;
+							padding.Left = pprop.filProp.CropRightPadding.Left;
+							padding.Right = pprop.filProp.CropRightPadding.Right;
+							padding.Top = pprop.filProp.CropRightPadding.Top;
+							padding.Bottom = pprop.filProp.CropRightPadding.Bottom;
 						}
 						IFilter filterRight = new Crop(pprop.filProp.CropRightBorder.X, pprop.filProp.CropRightBorder.Y,
-							pprop.filProp.CropRightBorder.Width, pprop.filProp.CropRightBorder.Height, blankPadding);
+							pprop.filProp.CropRightBorder.Width, pprop.filProp.CropRightBorder.Height, padding);
 						SetProc(filterRight.Apply(imgProc));
 						break;
 				}
