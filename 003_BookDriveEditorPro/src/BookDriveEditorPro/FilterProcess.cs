@@ -296,19 +296,13 @@ namespace BookDriveEditorPro
 					case 0:
 						{
 							status_left = "Background Removing..";
-							int backConstLeftR = pprop.filProp.BackConstLeftR;
-							int backConstLeftG = pprop.filProp.BackConstLeftG;
-							int backConstLeftB = pprop.filProp.BackConstLeftB;
-							filter = new BGremoveScan(thresholdRed - backConstLeftR, thresholdGreen - backConstLeftG, thresholdBlue - backConstLeftB);
+							filter = new BGremoveScan(thresholdRed - pprop.filProp.BackConstLeftR, thresholdGreen - pprop.filProp.BackConstLeftG, thresholdBlue - pprop.filProp.BackConstLeftB);
 							break;
 						}
 					case 1:
 						{
 							status_right = "Background Removing..";
-							int backConstRightR = pprop.filProp.BackConstRightR;
-							int backConstRightG = pprop.filProp.BackConstRightG;
-							int backConstRightB = pprop.filProp.BackConstRightB;
-							filter = new BGremoveScan(thresholdRed - backConstRightR, thresholdGreen - backConstRightG, thresholdBlue - backConstRightB);
+							filter = new BGremoveScan(thresholdRed - pprop.filProp.BackConstRightR, thresholdGreen - pprop.filProp.BackConstRightG, thresholdBlue - pprop.filProp.BackConstRightB);
 							break;
 						}
 				}
