@@ -141,8 +141,8 @@ namespace BookDriveEditorPro.ListFile
                     i++;
                     // Counts against all entries, including skipped ones, e.g. 3 added of 4 gives 75.
                     // If entries are skipped, the last report stays below 100.
-                    int persent = (int)(((float)i / (float)count_new) * 100);
-                    ProgressChangedEventArgs thisEvent = new ProgressChangedEventArgs(persent, (object)this);
+                    int percent = (int)(((float)i / (float)count_new) * 100);
+                    ProgressChangedEventArgs thisEvent = new ProgressChangedEventArgs(percent, (object)this);
                     Invoke(this_listProgress, this, thisEvent);
                 }
 
