@@ -68,7 +68,7 @@ namespace BookDriveEditorPro.ListFile
             // As a background thread it does not keep the process alive once the main form closes.
             tr.IsBackground = true;
             loadQueue.Enqueue(files);
-            tr.Start((object)files);
+            tr.Start(files);
         }
         #endregion
 
@@ -142,7 +142,7 @@ namespace BookDriveEditorPro.ListFile
                     // Counts against all entries, including skipped ones, e.g. 3 added of 4 gives 75.
                     // If entries are skipped, the last report stays below 100.
                     int percent = (int)(((float)i / (float)count_new) * 100);
-                    ProgressChangedEventArgs thisEvent = new ProgressChangedEventArgs(percent, (object)this);
+                    ProgressChangedEventArgs thisEvent = new ProgressChangedEventArgs(percent, this);
                     Invoke(this_listProgress, this, thisEvent);
                 }
 
