@@ -591,13 +591,13 @@ namespace Process.Imaging.Filters
                             // off. The other modes can exceed the panel and need it.
                             pnMainLeft.AutoScroll = false;
                             picViewLeft.SizeMode = PictureBoxSizeMode.Zoom;
-                            float HHH = (float)pnMainLeft.Width / (float)picViewLeft.Image.Width;
-                            float WWW = (float)pnMainLeft.Height / (float)picViewLeft.Image.Height;
+                            float scaleW = (float)pnMainLeft.Width / (float)picViewLeft.Image.Width;
+                            float scaleH = (float)pnMainLeft.Height / (float)picViewLeft.Image.Height;
                             // The smaller scale is used so both sides fit. For example, a 435 x
                             // 416 panel and a 2000 x 3000 image give a width scale of 0.2175 and a
                             // height scale of 0.139. The height is fitted, giving a box 277 wide
                             // and 416 high.
-                            if (HHH < WWW)
+                            if (scaleW < scaleH)
                             {
                                 picViewLeft.Width = pnMainLeft.Width;
                                 picViewLeft.Height = (int)(((float)pnMainLeft.Width / (float)picViewLeft.Image.Width) * picViewLeft.Image.Height);
@@ -677,9 +677,9 @@ namespace Process.Imaging.Filters
                         {
                             pnMainRight.AutoScroll = false;
                             picViewRight.SizeMode = PictureBoxSizeMode.Zoom;
-                            float HHH = (float)pnMainRight.Width / (float)picViewRight.Image.Width;
-                            float WWW = (float)pnMainRight.Height / (float)picViewRight.Image.Height;
-                            if (HHH < WWW)
+                            float scaleW = (float)pnMainRight.Width / (float)picViewRight.Image.Width;
+                            float scaleH = (float)pnMainRight.Height / (float)picViewRight.Image.Height;
+                            if (scaleW < scaleH)
                             {
                                 picViewRight.Width = pnMainRight.Width;
                                 picViewRight.Height = (int)(((float)pnMainRight.Width / (float)picViewRight.Image.Width) * picViewRight.Image.Height);
