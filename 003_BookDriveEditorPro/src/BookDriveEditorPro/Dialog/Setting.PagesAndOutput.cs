@@ -613,7 +613,7 @@ namespace BookDriveEditorPro.Dialog
                     && e.Button == MouseButtons.Left && !isSelected)
                 {
                     isSelected = true;
-                    _x = e.X; _y = e.Y;
+                    pressX = e.X; pressY = e.Y;
                     s_Move = p_start;
                     e_Move = p_end;
                 }
@@ -658,10 +658,10 @@ namespace BookDriveEditorPro.Dialog
             if (isSelected)
             {
 
-                p_start.X = (int)((e.X - _x) * 100 / LzoomPercent) + s_Move.X;
-                p_start.Y = (int)((e.Y - _y) * 100 / LzoomPercent) + s_Move.Y;
-                p_end.X = (int)((e.X - _x) * 100 / LzoomPercent) + e_Move.X;
-                p_end.Y = (int)((e.Y - _y) * 100 / LzoomPercent) + e_Move.Y;
+                p_start.X = (int)((e.X - pressX) * 100 / LzoomPercent) + s_Move.X;
+                p_start.Y = (int)((e.Y - pressY) * 100 / LzoomPercent) + s_Move.Y;
+                p_end.X = (int)((e.X - pressX) * 100 / LzoomPercent) + e_Move.X;
+                p_end.Y = (int)((e.Y - pressY) * 100 / LzoomPercent) + e_Move.Y;
 
                 // The mark is redrawn only when the origin has actually shifted, which avoids a
                 // redraw on every hover.
@@ -702,7 +702,7 @@ namespace BookDriveEditorPro.Dialog
                     && e.Button == MouseButtons.Left && !isSelected)
                 {
                     isSelected = true;
-                    _x = e.X; _y = e.Y;
+                    pressX = e.X; pressY = e.Y;
                     s_Move = p_start;
                     e_Move = p_end;
                 }
@@ -739,10 +739,10 @@ namespace BookDriveEditorPro.Dialog
             }
             if (isSelected)
             {
-                p_start.X = (int)((e.X - _x) * 100 / RzoomPercent) + s_Move.X;
-                p_start.Y = (int)((e.Y - _y) * 100 / RzoomPercent) + s_Move.Y;
-                p_end.X = (int)((e.X - _x) * 100 / RzoomPercent) + e_Move.X;
-                p_end.Y = (int)((e.Y - _y) * 100 / RzoomPercent) + e_Move.Y;
+                p_start.X = (int)((e.X - pressX) * 100 / RzoomPercent) + s_Move.X;
+                p_start.Y = (int)((e.Y - pressY) * 100 / RzoomPercent) + s_Move.Y;
+                p_end.X = (int)((e.X - pressX) * 100 / RzoomPercent) + e_Move.X;
+                p_end.Y = (int)((e.Y - pressY) * 100 / RzoomPercent) + e_Move.Y;
 
                 if (p_start != s_Move)
                 {

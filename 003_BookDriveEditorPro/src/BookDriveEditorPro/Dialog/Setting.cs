@@ -38,8 +38,8 @@ namespace BookDriveEditorPro.Dialog
         Point p_end;
         Point s_Move;
         Point e_Move;
-        int _x;
-        int _y;
+        int pressX;
+        int pressY;
         bool isSelected = false;
         float LzoomPercent = 100;
         float RzoomPercent = 100;
