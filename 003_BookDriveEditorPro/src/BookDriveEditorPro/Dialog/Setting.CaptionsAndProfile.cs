@@ -343,9 +343,9 @@ namespace BookDriveEditorPro.Dialog
 					// The name is the file name without its last four characters, so "Book.ini"
 					// becomes "Book".
 					int ps = saveSettingDlg.FileName.LastIndexOf("\\") + 1;
-					string pro1 = saveSettingDlg.FileName.Substring(ps);
-					pro1 = pro1.Substring(0, pro1.Length - 4);
-					name[name.Length - 1] = pro1;
+					string profileName = saveSettingDlg.FileName.Substring(ps);
+					profileName = profileName.Substring(0, profileName.Length - 4);
+					name[name.Length - 1] = profileName;
 					config.capConfig.SettingName = name;
 					// LastUseIndex points at the entry just appended.
 					config.capConfig.LastUseIndex = lgth;
@@ -361,7 +361,7 @@ namespace BookDriveEditorPro.Dialog
 				if ((res == DialogResult.Yes) && (this.cmbProfile.SelectedIndex > 0) && (this.cmbProfile.SelectedIndex < this.cmbProfile.Items.Count - 1))
 				{
 					// The combo index is one ahead of the array index.
-					string dlg = config.capConfig.SettingFile[cmbProfile.SelectedIndex - 1];
+					string profileFile = config.capConfig.SettingFile[cmbProfile.SelectedIndex - 1];
 					int lgth = config.capConfig.SettingFile.Length - 1;
 					string[] temp = new string[lgth];
 					string[] temp2 = new string[lgth];
@@ -397,7 +397,7 @@ namespace BookDriveEditorPro.Dialog
 					}
 					// The file is removed after the lists are rebuilt and before the config is
 					// written.
-					File.Delete(dlg);
+					File.Delete(profileFile);
 					config.saveSetting();
 					// The selection moves to the previous entry, and the button falls back to the
 					// save-as command.
